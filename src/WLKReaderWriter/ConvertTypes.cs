@@ -1,0 +1,16 @@
+namespace WLKReaderWriter
+{
+    public enum ConvertTypes
+    {
+        Barometer,
+        EvapoTrans,
+        forcast,
+        Humidity,
+        Rain,
+        SolarRadiation,
+        Temp,
+        UVIndex,
+        Wind,
+        WindSamples
+    }
+}

@@ -1,0 +1,8 @@
+namespace WLKReaderWriter
+{
+    public struct DailyIndex
+    {
+        public short recordsInDay;
+        public int startingPos;
+    }
+}

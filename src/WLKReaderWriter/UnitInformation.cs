@@ -1,0 +1,14 @@
+namespace WLKReaderWriter
+{
+    public struct UnitInformation
+    {
+        public string units;
+        public windSpeedTypes windUnits;
+    }
+    public enum windSpeedTypes
+    {
+        MPH,
+        KMPH,
+        MS
+    }
+}
