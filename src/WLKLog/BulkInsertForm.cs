@@ -826,7 +826,7 @@ namespace WLKReaderWriter
                             if (mInsert.Length < 2) { mInsert = "0" + mInsert; }
 
                             // Make sure the wlkDirectory ends in a ".\\"
-                            if (!WLKDirectory.EndsWith("\\")  && WLKDirectory != "") { WLKDirectory = WLKDirectory + "\\"; }
+                            if (!WLKDirectory.EndsWith(Path.DirectorySeparatorChar.ToString())  && WLKDirectory != "") { WLKDirectory = WLKDirectory + Path.DirectorySeparatorChar; }
 
                             //  get a new file stream if the months don't match
                             if ((dtPrev.Month != dtCur.Month) || (dtPrev.Year != dtCur.Year))

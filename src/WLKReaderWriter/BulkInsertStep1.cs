@@ -436,7 +436,7 @@ namespace WLKReaderWriter
             fd.ShowDialog();
             if (fd.FileName != "")
             {
-                string dir = fd.FileName.Substring(0, fd.FileName.LastIndexOf("\\"));
+                string dir = Path.GetDirectoryName(fd.FileName);
                 Properties.Settings.Default.ImportDir = dir;
                 Properties.Settings.Default.Save();
 

@@ -386,9 +386,9 @@ namespace WLKReaderWriter
             FileStream fS;
             String month = recDate.ToString("MM");
 
-            if (!wlkDir.EndsWith("\\") && wlkDir != "")
+            if (!wlkDir.EndsWith(Path.DirectorySeparatorChar.ToString()) && wlkDir != "")
             {
-                wlkDir += "\\";
+                wlkDir += Path.DirectorySeparatorChar;
             }
 
             String fileName = recDate.Year + "-" + month + ".wlk";
@@ -579,7 +579,7 @@ namespace WLKReaderWriter
                 }
 
                 // Record to delete is at selectedIndex
-                fPos = 388 + skipBytes + dI.startingPos * 88 + (selectedIndex + 1) * 88;
+                fPos = 388 + dI.startingPos * 88 + (selectedIndex + 1) * 88;
                 br.BaseStream.Seek(fPos, SeekOrigin.Begin);
 
                 // Read in the rest of the file
@@ -590,7 +590,7 @@ namespace WLKReaderWriter
                 Byte[] remFile = br.ReadBytes((Int32)br.BaseStream.Length - fPos);
 
                 // Write it to file starting at the deleted record index
-                fPos -= 88;
+                fPos -= 88 + skipBytes;
                 bw.Seek(fPos, SeekOrigin.Begin);
                 bw.Write(remFile);
 
@@ -687,7 +687,7 @@ namespace WLKReaderWriter
             BlankRecord.barometer = -32768;
             BlankRecord.outsideHum = -32768;
             BlankRecord.insideHum = -32768; 
-            BlankRecord.rain = (Int16)4096;
+            BlankRecord.rain = (UInt16)4096;
             BlankRecord.hiRainRate = -32768; 
             BlankRecord.windSpeed = -32768; 
             BlankRecord.windDirection = 255;

@@ -310,6 +310,7 @@ namespace WLKReaderWriter
             _minPastMidnight = 0;
             _archiveInterval = 0;
             _okPressed = false;
+            fillLabels();
         }
 
         private void fillLabels()
