@@ -831,6 +831,7 @@ namespace WLKReaderWriter
                             //  get a new file stream if the months don't match
                             if ((dtPrev.Month != dtCur.Month) || (dtPrev.Year != dtCur.Year))
                             {
+                                fObs.Close();
                                 fObs = weatherFileStructs.GetWLKFileStream(dtPrev, WLKDirectory);
                                 writeBinary = new System.IO.BinaryWriter(fObs);
                                 readBinary = new System.IO.BinaryReader(fObs);

@@ -456,7 +456,7 @@ namespace WLKReaderWriter
                 nI = dI;
                 dailyIndexes.Add(dI);
 
-                for (int c = 0; c < 32 - sDay; c++)
+                for (int c = 0; c < 31 - sDay; c++)
                 {
                     nI.recordsInDay = br.ReadInt16();
                     nI.startingPos = br.ReadInt32();
@@ -561,7 +561,7 @@ namespace WLKReaderWriter
                 nI = dI;
                 dailyIndexes.Add(dI);
 
-                for (int c = 0; c < 32 - sDay; c++)
+                for (int c = 0; c < 31 - sDay; c++)
                 {
                     nI.recordsInDay = br.ReadInt16();
                     nI.startingPos = br.ReadInt32();

@@ -97,50 +97,50 @@ namespace WLKReaderWriter
             this.step3HighSolarRadLabel.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.step3HighSolarRadLabel.Location = new System.Drawing.Point(5, 10);
             this.step3HighSolarRadLabel.Name = "step3HighSolarRadLabel";
-            this.step3HighSolarRadLabel.Size = new System.Drawing.Size(160, 23);
+            this.step3HighSolarRadLabel.Size = new System.Drawing.Size(130, 23);
             this.step3HighSolarRadLabel.TabIndex = 1;
             this.step3HighSolarRadLabel.Text = "High Solar Rad";
             this.step3HighSolarRadLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // HighSolarDrop
             // 
-            this.HighSolarDrop.Location = new System.Drawing.Point(175, 11);
+            this.HighSolarDrop.Location = new System.Drawing.Point(140, 11);
             this.HighSolarDrop.Name = "HighSolarDrop";
-            this.HighSolarDrop.Size = new System.Drawing.Size(125, 21);
+            this.HighSolarDrop.Size = new System.Drawing.Size(105, 21);
             this.HighSolarDrop.TabIndex = 2;
             // 
             // step3AvgSolarRadLabel
             // 
             this.step3AvgSolarRadLabel.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.step3AvgSolarRadLabel.Location = new System.Drawing.Point(315, 10);
+            this.step3AvgSolarRadLabel.Location = new System.Drawing.Point(255, 10);
             this.step3AvgSolarRadLabel.Name = "step3AvgSolarRadLabel";
-            this.step3AvgSolarRadLabel.Size = new System.Drawing.Size(160, 23);
+            this.step3AvgSolarRadLabel.Size = new System.Drawing.Size(130, 23);
             this.step3AvgSolarRadLabel.TabIndex = 3;
             this.step3AvgSolarRadLabel.Text = "Avg Solar Rad";
             this.step3AvgSolarRadLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // AvgSolarDrop
             // 
-            this.AvgSolarDrop.Location = new System.Drawing.Point(485, 11);
+            this.AvgSolarDrop.Location = new System.Drawing.Point(390, 11);
             this.AvgSolarDrop.Name = "AvgSolarDrop";
-            this.AvgSolarDrop.Size = new System.Drawing.Size(125, 21);
+            this.AvgSolarDrop.Size = new System.Drawing.Size(105, 21);
             this.AvgSolarDrop.TabIndex = 4;
             // 
             // step3ExtraSolarRadLabel
             // 
             this.step3ExtraSolarRadLabel.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.step3ExtraSolarRadLabel.Location = new System.Drawing.Point(625, 10);
+            this.step3ExtraSolarRadLabel.Location = new System.Drawing.Point(505, 10);
             this.step3ExtraSolarRadLabel.Name = "step3ExtraSolarRadLabel";
-            this.step3ExtraSolarRadLabel.Size = new System.Drawing.Size(160, 23);
+            this.step3ExtraSolarRadLabel.Size = new System.Drawing.Size(130, 23);
             this.step3ExtraSolarRadLabel.TabIndex = 5;
             this.step3ExtraSolarRadLabel.Text = "Extra Solar Rad";
             this.step3ExtraSolarRadLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // ExtraSolarDrop
             // 
-            this.ExtraSolarDrop.Location = new System.Drawing.Point(795, 11);
+            this.ExtraSolarDrop.Location = new System.Drawing.Point(640, 11);
             this.ExtraSolarDrop.Name = "ExtraSolarDrop";
-            this.ExtraSolarDrop.Size = new System.Drawing.Size(125, 21);
+            this.ExtraSolarDrop.Size = new System.Drawing.Size(105, 21);
             this.ExtraSolarDrop.TabIndex = 6;
             // 
             // step3HighUVLabel
@@ -148,50 +148,50 @@ namespace WLKReaderWriter
             this.step3HighUVLabel.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.step3HighUVLabel.Location = new System.Drawing.Point(5, 46);
             this.step3HighUVLabel.Name = "step3HighUVLabel";
-            this.step3HighUVLabel.Size = new System.Drawing.Size(160, 23);
+            this.step3HighUVLabel.Size = new System.Drawing.Size(130, 23);
             this.step3HighUVLabel.TabIndex = 7;
             this.step3HighUVLabel.Text = "High UV";
             this.step3HighUVLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // HighUVDrop
             // 
-            this.HighUVDrop.Location = new System.Drawing.Point(175, 47);
+            this.HighUVDrop.Location = new System.Drawing.Point(140, 47);
             this.HighUVDrop.Name = "HighUVDrop";
-            this.HighUVDrop.Size = new System.Drawing.Size(125, 21);
+            this.HighUVDrop.Size = new System.Drawing.Size(105, 21);
             this.HighUVDrop.TabIndex = 8;
             // 
             // step3AvgUVIndex
             // 
             this.step3AvgUVIndex.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.step3AvgUVIndex.Location = new System.Drawing.Point(315, 46);
+            this.step3AvgUVIndex.Location = new System.Drawing.Point(255, 46);
             this.step3AvgUVIndex.Name = "step3AvgUVIndex";
-            this.step3AvgUVIndex.Size = new System.Drawing.Size(160, 23);
+            this.step3AvgUVIndex.Size = new System.Drawing.Size(130, 23);
             this.step3AvgUVIndex.TabIndex = 9;
             this.step3AvgUVIndex.Text = "Avg UV Index";
             this.step3AvgUVIndex.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // AvgUVDrop
             // 
-            this.AvgUVDrop.Location = new System.Drawing.Point(485, 47);
+            this.AvgUVDrop.Location = new System.Drawing.Point(390, 47);
             this.AvgUVDrop.Name = "AvgUVDrop";
-            this.AvgUVDrop.Size = new System.Drawing.Size(125, 21);
+            this.AvgUVDrop.Size = new System.Drawing.Size(105, 21);
             this.AvgUVDrop.TabIndex = 10;
             // 
             // step3ForecastLabel
             // 
             this.step3ForecastLabel.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.step3ForecastLabel.Location = new System.Drawing.Point(625, 46);
+            this.step3ForecastLabel.Location = new System.Drawing.Point(505, 46);
             this.step3ForecastLabel.Name = "step3ForecastLabel";
-            this.step3ForecastLabel.Size = new System.Drawing.Size(160, 23);
+            this.step3ForecastLabel.Size = new System.Drawing.Size(130, 23);
             this.step3ForecastLabel.TabIndex = 11;
             this.step3ForecastLabel.Text = "Forecast";
             this.step3ForecastLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // ForecastDrop
             // 
-            this.ForecastDrop.Location = new System.Drawing.Point(795, 47);
+            this.ForecastDrop.Location = new System.Drawing.Point(640, 47);
             this.ForecastDrop.Name = "ForecastDrop";
-            this.ForecastDrop.Size = new System.Drawing.Size(125, 21);
+            this.ForecastDrop.Size = new System.Drawing.Size(105, 21);
             this.ForecastDrop.TabIndex = 12;
             // 
             // step3ETLabel
@@ -199,7 +199,7 @@ namespace WLKReaderWriter
             this.step3ETLabel.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.step3ETLabel.Location = new System.Drawing.Point(5, 82);
             this.step3ETLabel.Name = "step3ETLabel";
-            this.step3ETLabel.Size = new System.Drawing.Size(160, 23);
+            this.step3ETLabel.Size = new System.Drawing.Size(130, 23);
             this.step3ETLabel.TabIndex = 13;
             this.step3ETLabel.Text = "ET Units";
             this.step3ETLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -209,26 +209,26 @@ namespace WLKReaderWriter
             this.ETUnits.Items.AddRange(new object[] {
             "Inches",
             "Millimeters"});
-            this.ETUnits.Location = new System.Drawing.Point(175, 83);
+            this.ETUnits.Location = new System.Drawing.Point(140, 83);
             this.ETUnits.Name = "ETUnits";
-            this.ETUnits.Size = new System.Drawing.Size(125, 21);
+            this.ETUnits.Size = new System.Drawing.Size(105, 21);
             this.ETUnits.TabIndex = 14;
             // 
             // step3ETAmountLabel
             // 
             this.step3ETAmountLabel.Font = new System.Drawing.Font("Garamond", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.step3ETAmountLabel.Location = new System.Drawing.Point(315, 82);
+            this.step3ETAmountLabel.Location = new System.Drawing.Point(255, 82);
             this.step3ETAmountLabel.Name = "step3ETAmountLabel";
-            this.step3ETAmountLabel.Size = new System.Drawing.Size(160, 23);
+            this.step3ETAmountLabel.Size = new System.Drawing.Size(130, 23);
             this.step3ETAmountLabel.TabIndex = 15;
             this.step3ETAmountLabel.Text = "ET Amount";
             this.step3ETAmountLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // EvapoTransDrop
             // 
-            this.EvapoTransDrop.Location = new System.Drawing.Point(485, 83);
+            this.EvapoTransDrop.Location = new System.Drawing.Point(390, 83);
             this.EvapoTransDrop.Name = "EvapoTransDrop";
-            this.EvapoTransDrop.Size = new System.Drawing.Size(125, 21);
+            this.EvapoTransDrop.Size = new System.Drawing.Size(105, 21);
             this.EvapoTransDrop.TabIndex = 16;
             // 
             // step3ExtraTempsGroup
@@ -241,51 +241,51 @@ namespace WLKReaderWriter
             this.step3ExtraTempsGroup.Controls.Add(this.ExtraTemp6);
             this.step3ExtraTempsGroup.Location = new System.Drawing.Point(5, 120);
             this.step3ExtraTempsGroup.Name = "step3ExtraTempsGroup";
-            this.step3ExtraTempsGroup.Size = new System.Drawing.Size(150, 250);
+            this.step3ExtraTempsGroup.Size = new System.Drawing.Size(120, 250);
             this.step3ExtraTempsGroup.TabIndex = 17;
             this.step3ExtraTempsGroup.TabStop = false;
             this.step3ExtraTempsGroup.Text = "Extra Temperatures";
             // 
             // ExtraTemp1
             // 
-            this.ExtraTemp1.Location = new System.Drawing.Point(10, 25);
+            this.ExtraTemp1.Location = new System.Drawing.Point(8, 25);
             this.ExtraTemp1.Name = "ExtraTemp1";
-            this.ExtraTemp1.Size = new System.Drawing.Size(128, 21);
+            this.ExtraTemp1.Size = new System.Drawing.Size(104, 21);
             this.ExtraTemp1.TabIndex = 0;
             // 
             // ExtraTemp2
             // 
-            this.ExtraTemp2.Location = new System.Drawing.Point(10, 61);
+            this.ExtraTemp2.Location = new System.Drawing.Point(8, 61);
             this.ExtraTemp2.Name = "ExtraTemp2";
-            this.ExtraTemp2.Size = new System.Drawing.Size(128, 21);
+            this.ExtraTemp2.Size = new System.Drawing.Size(104, 21);
             this.ExtraTemp2.TabIndex = 1;
             // 
             // ExtraTemp3
             // 
-            this.ExtraTemp3.Location = new System.Drawing.Point(10, 97);
+            this.ExtraTemp3.Location = new System.Drawing.Point(8, 97);
             this.ExtraTemp3.Name = "ExtraTemp3";
-            this.ExtraTemp3.Size = new System.Drawing.Size(128, 21);
+            this.ExtraTemp3.Size = new System.Drawing.Size(104, 21);
             this.ExtraTemp3.TabIndex = 2;
             // 
             // ExtraTemp4
             // 
-            this.ExtraTemp4.Location = new System.Drawing.Point(10, 133);
+            this.ExtraTemp4.Location = new System.Drawing.Point(8, 133);
             this.ExtraTemp4.Name = "ExtraTemp4";
-            this.ExtraTemp4.Size = new System.Drawing.Size(128, 21);
+            this.ExtraTemp4.Size = new System.Drawing.Size(104, 21);
             this.ExtraTemp4.TabIndex = 3;
             // 
             // ExtraTemp5
             // 
-            this.ExtraTemp5.Location = new System.Drawing.Point(10, 169);
+            this.ExtraTemp5.Location = new System.Drawing.Point(8, 169);
             this.ExtraTemp5.Name = "ExtraTemp5";
-            this.ExtraTemp5.Size = new System.Drawing.Size(128, 21);
+            this.ExtraTemp5.Size = new System.Drawing.Size(104, 21);
             this.ExtraTemp5.TabIndex = 4;
             // 
             // ExtraTemp6
             // 
-            this.ExtraTemp6.Location = new System.Drawing.Point(10, 205);
+            this.ExtraTemp6.Location = new System.Drawing.Point(8, 205);
             this.ExtraTemp6.Name = "ExtraTemp6";
-            this.ExtraTemp6.Size = new System.Drawing.Size(128, 21);
+            this.ExtraTemp6.Size = new System.Drawing.Size(104, 21);
             this.ExtraTemp6.TabIndex = 5;
             // 
             // step3ExtraHumGroup
@@ -296,53 +296,53 @@ namespace WLKReaderWriter
             this.step3ExtraHumGroup.Controls.Add(this.ExtraHumidity4);
             this.step3ExtraHumGroup.Controls.Add(this.ExtraHumidity5);
             this.step3ExtraHumGroup.Controls.Add(this.ExtraHumidity6);
-            this.step3ExtraHumGroup.Location = new System.Drawing.Point(160, 120);
+            this.step3ExtraHumGroup.Location = new System.Drawing.Point(129, 120);
             this.step3ExtraHumGroup.Name = "step3ExtraHumGroup";
-            this.step3ExtraHumGroup.Size = new System.Drawing.Size(150, 250);
+            this.step3ExtraHumGroup.Size = new System.Drawing.Size(120, 250);
             this.step3ExtraHumGroup.TabIndex = 18;
             this.step3ExtraHumGroup.TabStop = false;
             this.step3ExtraHumGroup.Text = "Extra Humidities";
             // 
             // ExtraHumidity1
             // 
-            this.ExtraHumidity1.Location = new System.Drawing.Point(10, 25);
+            this.ExtraHumidity1.Location = new System.Drawing.Point(8, 25);
             this.ExtraHumidity1.Name = "ExtraHumidity1";
-            this.ExtraHumidity1.Size = new System.Drawing.Size(128, 21);
+            this.ExtraHumidity1.Size = new System.Drawing.Size(104, 21);
             this.ExtraHumidity1.TabIndex = 0;
             // 
             // ExtraHumidity2
             // 
-            this.ExtraHumidity2.Location = new System.Drawing.Point(10, 61);
+            this.ExtraHumidity2.Location = new System.Drawing.Point(8, 61);
             this.ExtraHumidity2.Name = "ExtraHumidity2";
-            this.ExtraHumidity2.Size = new System.Drawing.Size(128, 21);
+            this.ExtraHumidity2.Size = new System.Drawing.Size(104, 21);
             this.ExtraHumidity2.TabIndex = 1;
             // 
             // ExtraHumidity3
             // 
-            this.ExtraHumidity3.Location = new System.Drawing.Point(10, 97);
+            this.ExtraHumidity3.Location = new System.Drawing.Point(8, 97);
             this.ExtraHumidity3.Name = "ExtraHumidity3";
-            this.ExtraHumidity3.Size = new System.Drawing.Size(128, 21);
+            this.ExtraHumidity3.Size = new System.Drawing.Size(104, 21);
             this.ExtraHumidity3.TabIndex = 2;
             // 
             // ExtraHumidity4
             // 
-            this.ExtraHumidity4.Location = new System.Drawing.Point(10, 133);
+            this.ExtraHumidity4.Location = new System.Drawing.Point(8, 133);
             this.ExtraHumidity4.Name = "ExtraHumidity4";
-            this.ExtraHumidity4.Size = new System.Drawing.Size(128, 21);
+            this.ExtraHumidity4.Size = new System.Drawing.Size(104, 21);
             this.ExtraHumidity4.TabIndex = 3;
             // 
             // ExtraHumidity5
             // 
-            this.ExtraHumidity5.Location = new System.Drawing.Point(10, 169);
+            this.ExtraHumidity5.Location = new System.Drawing.Point(8, 169);
             this.ExtraHumidity5.Name = "ExtraHumidity5";
-            this.ExtraHumidity5.Size = new System.Drawing.Size(128, 21);
+            this.ExtraHumidity5.Size = new System.Drawing.Size(104, 21);
             this.ExtraHumidity5.TabIndex = 4;
             // 
             // ExtraHumidity6
             // 
-            this.ExtraHumidity6.Location = new System.Drawing.Point(10, 205);
+            this.ExtraHumidity6.Location = new System.Drawing.Point(8, 205);
             this.ExtraHumidity6.Name = "ExtraHumidity6";
-            this.ExtraHumidity6.Size = new System.Drawing.Size(128, 21);
+            this.ExtraHumidity6.Size = new System.Drawing.Size(104, 21);
             this.ExtraHumidity6.TabIndex = 5;
             // 
             // step3SoilTempsGroup
@@ -353,53 +353,53 @@ namespace WLKReaderWriter
             this.step3SoilTempsGroup.Controls.Add(this.SoilTemps4);
             this.step3SoilTempsGroup.Controls.Add(this.SoilTemps5);
             this.step3SoilTempsGroup.Controls.Add(this.SoilTemps6);
-            this.step3SoilTempsGroup.Location = new System.Drawing.Point(315, 120);
+            this.step3SoilTempsGroup.Location = new System.Drawing.Point(253, 120);
             this.step3SoilTempsGroup.Name = "step3SoilTempsGroup";
-            this.step3SoilTempsGroup.Size = new System.Drawing.Size(150, 250);
+            this.step3SoilTempsGroup.Size = new System.Drawing.Size(120, 250);
             this.step3SoilTempsGroup.TabIndex = 19;
             this.step3SoilTempsGroup.TabStop = false;
             this.step3SoilTempsGroup.Text = "Soil Temperatures";
             // 
             // SoilTemps1
             // 
-            this.SoilTemps1.Location = new System.Drawing.Point(10, 25);
+            this.SoilTemps1.Location = new System.Drawing.Point(8, 25);
             this.SoilTemps1.Name = "SoilTemps1";
-            this.SoilTemps1.Size = new System.Drawing.Size(128, 21);
+            this.SoilTemps1.Size = new System.Drawing.Size(104, 21);
             this.SoilTemps1.TabIndex = 0;
             // 
             // SoilTemps2
             // 
-            this.SoilTemps2.Location = new System.Drawing.Point(10, 61);
+            this.SoilTemps2.Location = new System.Drawing.Point(8, 61);
             this.SoilTemps2.Name = "SoilTemps2";
-            this.SoilTemps2.Size = new System.Drawing.Size(128, 21);
+            this.SoilTemps2.Size = new System.Drawing.Size(104, 21);
             this.SoilTemps2.TabIndex = 1;
             // 
             // SoilTemps3
             // 
-            this.SoilTemps3.Location = new System.Drawing.Point(10, 97);
+            this.SoilTemps3.Location = new System.Drawing.Point(8, 97);
             this.SoilTemps3.Name = "SoilTemps3";
-            this.SoilTemps3.Size = new System.Drawing.Size(128, 21);
+            this.SoilTemps3.Size = new System.Drawing.Size(104, 21);
             this.SoilTemps3.TabIndex = 2;
             // 
             // SoilTemps4
             // 
-            this.SoilTemps4.Location = new System.Drawing.Point(10, 133);
+            this.SoilTemps4.Location = new System.Drawing.Point(8, 133);
             this.SoilTemps4.Name = "SoilTemps4";
-            this.SoilTemps4.Size = new System.Drawing.Size(128, 21);
+            this.SoilTemps4.Size = new System.Drawing.Size(104, 21);
             this.SoilTemps4.TabIndex = 3;
             // 
             // SoilTemps5
             // 
-            this.SoilTemps5.Location = new System.Drawing.Point(10, 169);
+            this.SoilTemps5.Location = new System.Drawing.Point(8, 169);
             this.SoilTemps5.Name = "SoilTemps5";
-            this.SoilTemps5.Size = new System.Drawing.Size(128, 21);
+            this.SoilTemps5.Size = new System.Drawing.Size(104, 21);
             this.SoilTemps5.TabIndex = 4;
             // 
             // SoilTemps6
             // 
-            this.SoilTemps6.Location = new System.Drawing.Point(10, 205);
+            this.SoilTemps6.Location = new System.Drawing.Point(8, 205);
             this.SoilTemps6.Name = "SoilTemps6";
-            this.SoilTemps6.Size = new System.Drawing.Size(128, 21);
+            this.SoilTemps6.Size = new System.Drawing.Size(104, 21);
             this.SoilTemps6.TabIndex = 5;
             // 
             // step3SoilMoistureGroup
@@ -410,53 +410,53 @@ namespace WLKReaderWriter
             this.step3SoilMoistureGroup.Controls.Add(this.SoilMoisture4);
             this.step3SoilMoistureGroup.Controls.Add(this.SoilMoisture5);
             this.step3SoilMoistureGroup.Controls.Add(this.SoilMoisture6);
-            this.step3SoilMoistureGroup.Location = new System.Drawing.Point(470, 120);
+            this.step3SoilMoistureGroup.Location = new System.Drawing.Point(377, 120);
             this.step3SoilMoistureGroup.Name = "step3SoilMoistureGroup";
-            this.step3SoilMoistureGroup.Size = new System.Drawing.Size(150, 250);
+            this.step3SoilMoistureGroup.Size = new System.Drawing.Size(120, 250);
             this.step3SoilMoistureGroup.TabIndex = 20;
             this.step3SoilMoistureGroup.TabStop = false;
             this.step3SoilMoistureGroup.Text = "Soil Moistures";
             // 
             // SoilMoisture1
             // 
-            this.SoilMoisture1.Location = new System.Drawing.Point(10, 25);
+            this.SoilMoisture1.Location = new System.Drawing.Point(8, 25);
             this.SoilMoisture1.Name = "SoilMoisture1";
-            this.SoilMoisture1.Size = new System.Drawing.Size(128, 21);
+            this.SoilMoisture1.Size = new System.Drawing.Size(104, 21);
             this.SoilMoisture1.TabIndex = 0;
             // 
             // SoilMoisture2
             // 
-            this.SoilMoisture2.Location = new System.Drawing.Point(10, 61);
+            this.SoilMoisture2.Location = new System.Drawing.Point(8, 61);
             this.SoilMoisture2.Name = "SoilMoisture2";
-            this.SoilMoisture2.Size = new System.Drawing.Size(128, 21);
+            this.SoilMoisture2.Size = new System.Drawing.Size(104, 21);
             this.SoilMoisture2.TabIndex = 1;
             // 
             // SoilMoisture3
             // 
-            this.SoilMoisture3.Location = new System.Drawing.Point(10, 97);
+            this.SoilMoisture3.Location = new System.Drawing.Point(8, 97);
             this.SoilMoisture3.Name = "SoilMoisture3";
-            this.SoilMoisture3.Size = new System.Drawing.Size(128, 21);
+            this.SoilMoisture3.Size = new System.Drawing.Size(104, 21);
             this.SoilMoisture3.TabIndex = 2;
             // 
             // SoilMoisture4
             // 
-            this.SoilMoisture4.Location = new System.Drawing.Point(10, 133);
+            this.SoilMoisture4.Location = new System.Drawing.Point(8, 133);
             this.SoilMoisture4.Name = "SoilMoisture4";
-            this.SoilMoisture4.Size = new System.Drawing.Size(128, 21);
+            this.SoilMoisture4.Size = new System.Drawing.Size(104, 21);
             this.SoilMoisture4.TabIndex = 3;
             // 
             // SoilMoisture5
             // 
-            this.SoilMoisture5.Location = new System.Drawing.Point(10, 169);
+            this.SoilMoisture5.Location = new System.Drawing.Point(8, 169);
             this.SoilMoisture5.Name = "SoilMoisture5";
-            this.SoilMoisture5.Size = new System.Drawing.Size(128, 21);
+            this.SoilMoisture5.Size = new System.Drawing.Size(104, 21);
             this.SoilMoisture5.TabIndex = 4;
             // 
             // SoilMoisture6
             // 
-            this.SoilMoisture6.Location = new System.Drawing.Point(10, 205);
+            this.SoilMoisture6.Location = new System.Drawing.Point(8, 205);
             this.SoilMoisture6.Name = "SoilMoisture6";
-            this.SoilMoisture6.Size = new System.Drawing.Size(128, 21);
+            this.SoilMoisture6.Size = new System.Drawing.Size(104, 21);
             this.SoilMoisture6.TabIndex = 5;
             // 
             // step3LeafTempsGroup
@@ -465,39 +465,39 @@ namespace WLKReaderWriter
             this.step3LeafTempsGroup.Controls.Add(this.LeafTemps2);
             this.step3LeafTempsGroup.Controls.Add(this.LeafTemps3);
             this.step3LeafTempsGroup.Controls.Add(this.LeafTemps4);
-            this.step3LeafTempsGroup.Location = new System.Drawing.Point(625, 120);
+            this.step3LeafTempsGroup.Location = new System.Drawing.Point(501, 120);
             this.step3LeafTempsGroup.Name = "step3LeafTempsGroup";
-            this.step3LeafTempsGroup.Size = new System.Drawing.Size(150, 250);
+            this.step3LeafTempsGroup.Size = new System.Drawing.Size(120, 250);
             this.step3LeafTempsGroup.TabIndex = 21;
             this.step3LeafTempsGroup.TabStop = false;
             this.step3LeafTempsGroup.Text = "Leaf Temperatures";
             // 
             // LeafTemps1
             // 
-            this.LeafTemps1.Location = new System.Drawing.Point(10, 25);
+            this.LeafTemps1.Location = new System.Drawing.Point(8, 25);
             this.LeafTemps1.Name = "LeafTemps1";
-            this.LeafTemps1.Size = new System.Drawing.Size(128, 21);
+            this.LeafTemps1.Size = new System.Drawing.Size(104, 21);
             this.LeafTemps1.TabIndex = 0;
             // 
             // LeafTemps2
             // 
-            this.LeafTemps2.Location = new System.Drawing.Point(10, 61);
+            this.LeafTemps2.Location = new System.Drawing.Point(8, 61);
             this.LeafTemps2.Name = "LeafTemps2";
-            this.LeafTemps2.Size = new System.Drawing.Size(128, 21);
+            this.LeafTemps2.Size = new System.Drawing.Size(104, 21);
             this.LeafTemps2.TabIndex = 1;
             // 
             // LeafTemps3
             // 
-            this.LeafTemps3.Location = new System.Drawing.Point(10, 97);
+            this.LeafTemps3.Location = new System.Drawing.Point(8, 97);
             this.LeafTemps3.Name = "LeafTemps3";
-            this.LeafTemps3.Size = new System.Drawing.Size(128, 21);
+            this.LeafTemps3.Size = new System.Drawing.Size(104, 21);
             this.LeafTemps3.TabIndex = 2;
             // 
             // LeafTemps4
             // 
-            this.LeafTemps4.Location = new System.Drawing.Point(10, 133);
+            this.LeafTemps4.Location = new System.Drawing.Point(8, 133);
             this.LeafTemps4.Name = "LeafTemps4";
-            this.LeafTemps4.Size = new System.Drawing.Size(128, 21);
+            this.LeafTemps4.Size = new System.Drawing.Size(104, 21);
             this.LeafTemps4.TabIndex = 3;
             // 
             // step3LeafWetGroup
@@ -506,39 +506,39 @@ namespace WLKReaderWriter
             this.step3LeafWetGroup.Controls.Add(this.LeafWet2);
             this.step3LeafWetGroup.Controls.Add(this.LeafWet3);
             this.step3LeafWetGroup.Controls.Add(this.LeafWet4);
-            this.step3LeafWetGroup.Location = new System.Drawing.Point(780, 120);
+            this.step3LeafWetGroup.Location = new System.Drawing.Point(625, 120);
             this.step3LeafWetGroup.Name = "step3LeafWetGroup";
-            this.step3LeafWetGroup.Size = new System.Drawing.Size(150, 250);
+            this.step3LeafWetGroup.Size = new System.Drawing.Size(120, 250);
             this.step3LeafWetGroup.TabIndex = 22;
             this.step3LeafWetGroup.TabStop = false;
             this.step3LeafWetGroup.Text = "Leaf Wetnesses";
             // 
             // LeafWet1
             // 
-            this.LeafWet1.Location = new System.Drawing.Point(10, 25);
+            this.LeafWet1.Location = new System.Drawing.Point(8, 25);
             this.LeafWet1.Name = "LeafWet1";
-            this.LeafWet1.Size = new System.Drawing.Size(128, 21);
+            this.LeafWet1.Size = new System.Drawing.Size(104, 21);
             this.LeafWet1.TabIndex = 0;
             // 
             // LeafWet2
             // 
-            this.LeafWet2.Location = new System.Drawing.Point(10, 61);
+            this.LeafWet2.Location = new System.Drawing.Point(8, 61);
             this.LeafWet2.Name = "LeafWet2";
-            this.LeafWet2.Size = new System.Drawing.Size(128, 21);
+            this.LeafWet2.Size = new System.Drawing.Size(104, 21);
             this.LeafWet2.TabIndex = 1;
             // 
             // LeafWet3
             // 
-            this.LeafWet3.Location = new System.Drawing.Point(10, 97);
+            this.LeafWet3.Location = new System.Drawing.Point(8, 97);
             this.LeafWet3.Name = "LeafWet3";
-            this.LeafWet3.Size = new System.Drawing.Size(128, 21);
+            this.LeafWet3.Size = new System.Drawing.Size(104, 21);
             this.LeafWet3.TabIndex = 2;
             // 
             // LeafWet4
             // 
-            this.LeafWet4.Location = new System.Drawing.Point(10, 133);
+            this.LeafWet4.Location = new System.Drawing.Point(8, 133);
             this.LeafWet4.Name = "LeafWet4";
-            this.LeafWet4.Size = new System.Drawing.Size(128, 21);
+            this.LeafWet4.Size = new System.Drawing.Size(104, 21);
             this.LeafWet4.TabIndex = 3;
             // 
             // PreviousStep2
