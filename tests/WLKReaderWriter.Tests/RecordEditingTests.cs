@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+using static WLKReaderWriter.Tests.TestSupport;
+
+namespace WLKReaderWriter.Tests
+{
+    // The main window's job: view a day's records, insert, delete and edit them
+    public class RecordEditingTests
+    {
+        [Fact]
+        public void ViewInsertDeleteAndEditADaysRecords()
+        {
+            string folder = NewFolder();
+            string file = NewWlk(folder, "2024-05.wlk");
+            Directory.SetCurrentDirectory(folder);
+
+            // A day with no records gets its summaries and the record; any other day the record where its time sorts
+            Assert.True(ReadWriteBinaryStructures.InsertDailySummaryRecords(new DateTime(2024, 5, 7), 600, 30));
+            Assert.True(ReadWriteBinaryStructures.InsertDailySummaryRecords(new DateTime(2024, 5, 3), 720, 30));
+            ReadWriteBinaryStructures.InsertRecord(file, 1, 3, 780, 30);
+            ReadWriteBinaryStructures.InsertRecord(file, 0, 3, 690, 30);
+
+            DailyIndex[] index = ReadWriteBinaryStructures.FillDailyIndex(file);
+            Assert.Equal(5, index[3].recordsInDay);
+            Assert.Equal(3, index[7].recordsInDay);
+            Assert.Equal(8, ReadWriteBinaryStructures.getMonthTotalRecords(file));
+            Assert.Equal(new[] { 690, 720, 780 }, Times(file, 3));
+            Assert.Equal(new[] { 600 }, Times(file, 7));
+
+            Assert.True(ReadWriteBinaryStructures.DeleteRecord(file, 1, 3));
+            Assert.Equal(new[] { 690, 780 }, Times(file, 3));
+            Assert.Equal(new[] { 600 }, Times(file, 7));
+
+            // An edited value is written over the record of the same time
+            WeatherRecord edited = ReadWriteBinaryStructures.getRecordsForDay(file, 3)[1];
+            edited.outsideTemp = 705;
+            Write(file, new DateTime(2024, 5, 3), edited);
+            Assert.Equal(new[] { 690, 780 }, Times(file, 3));
+            Assert.Equal(705, ReadWriteBinaryStructures.getRecordsForDay(file, 3)[1].outsideTemp);
+            Assert.Equal(705, Summary1(file, 3).avgOutTemp);
+            Assert.Equal(7, ReadWriteBinaryStructures.getMonthTotalRecords(file));
+        }
+
+        [Fact]
+        public void DeletingADaysOnlyRecordRemovesTheDayAndKeepsTheDaysAfter()
+        {
+            string file = NewWlk(NewFolder(), "2024-06.wlk");
+            Write(file, new DateTime(2024, 6, 2), Record(100, 10, 500));
+            Write(file, new DateTime(2024, 6, 3), Record(600, 30, 600));
+            Write(file, new DateTime(2024, 6, 3), Record(630, 30, 610));
+            Write(file, new DateTime(2024, 6, 4), Record(60, 60, 620));
+
+            Assert.True(ReadWriteBinaryStructures.DeleteRecord(file, 0, 3));
+            Assert.True(ReadWriteBinaryStructures.DeleteRecord(file, 0, 2));
+
+            DailyIndex[] index = ReadWriteBinaryStructures.FillDailyIndex(file);
+            Assert.Equal(0, index[2].recordsInDay);
+            Assert.Equal(3, index[3].recordsInDay);
+            Assert.Equal(0, index[3].startingPos);
+            Assert.Equal(3, index[4].startingPos);
+            Assert.Equal(new[] { 630 }, Times(file, 3));
+            Assert.Equal(new[] { 60 }, Times(file, 4));
+            Assert.Equal(2, Summary1(file, 3).dataType);
+            Assert.Equal(6, ReadWriteBinaryStructures.getMonthTotalRecords(file));
+            Assert.Equal(212 + 6 * 88, new FileInfo(file).Length);
+        }
+
+        [Fact]
+        public void InsertingAndDeletingLeaveTheFirstDaysSummaryAlone()
+        {
+            string file = NewWlk(NewFolder(), "2024-06.wlk");
+            Write(file, new DateTime(2024, 6, 1), Record(600, 30, 500));
+            Write(file, new DateTime(2024, 6, 9), Record(600, 30, 600));
+            byte[] firstSummary = File.ReadAllBytes(file).Skip(212).Take(176).ToArray();
+
+            ReadWriteBinaryStructures.InsertRecord(file, 0, 9, 570, 30);
+            ReadWriteBinaryStructures.DeleteRecord(file, 1, 9);
+
+            Assert.Equal(firstSummary, File.ReadAllBytes(file).Skip(212).Take(176).ToArray());
+            Assert.Equal(new[] { 570 }, Times(file, 9));
+        }
+
+        [Fact]
+        public void AMissingFileReadsAsNoRecords()
+        {
+            string missing = Path.Combine(NewFolder(), "2024-01.wlk");
+            Assert.Equal(-1, ReadWriteBinaryStructures.getMonthTotalRecords(missing));
+            Assert.Empty(ReadWriteBinaryStructures.getRecordsForDay(missing, 1));
+        }
+    }
+}
