@@ -161,7 +161,7 @@ namespace WLKReaderWriter {
 
             i = j / 2 * 3;
             mins = bitShift(j, ds2.timeValues[i], ds2.timeValues[i + 2]);
-            tv2.lowTHWIndexTime = curDate.AddMinutes(mins);
+            tv2.lowTHSWIndexTime = curDate.AddMinutes(mins);
             j += 1;
 
             i = j / 2 * 3;
@@ -171,7 +171,7 @@ namespace WLKReaderWriter {
 
             i = j / 2 * 3;
             mins = bitShift(j, ds2.timeValues[i], ds2.timeValues[i + 2]);
-            tv2.lowTHSWIndexTime = curDate.AddMinutes(mins);
+            tv2.lowTHWIndexTime = curDate.AddMinutes(mins);
             j += 1;
 
             i = j / 2 * 3;
