@@ -76,8 +76,8 @@ namespace WLKReaderWriter.Tests
             byte[] firstSummary = File.ReadAllBytes(file).Skip(212).Take(176).ToArray();
 
             ReadWriteBinaryStructures.InsertRecord(file, 0, 9, 570, 30);
+            Assert.Equal(firstSummary, File.ReadAllBytes(file).Skip(212).Take(176).ToArray());
             ReadWriteBinaryStructures.DeleteRecord(file, 1, 9);
-
             Assert.Equal(firstSummary, File.ReadAllBytes(file).Skip(212).Take(176).ToArray());
             Assert.Equal(new[] { 570 }, Times(file, 9));
         }
