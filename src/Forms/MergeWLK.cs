@@ -168,9 +168,9 @@ namespace WLKReaderWriter.Forms
                         }
 
                     }
-                    else if (mainWLKCounter >= mainWLKList.Count - 1 && insertWLKList.Count > 0)
+                    if (mainWLKCounter >= mainWLKList.Count - 1 && insertWLKList.Count > 0)
                     {
-                        var missingList = insertWLKList.Where(mergeWR => mergeWR.packedTime > (wr.packedTime + mergeWR.archiveInterval));
+                        var missingList = insertWLKList.Where(mergeWR => mergeWR.packedTime >= (wr.packedTime + mergeWR.archiveInterval));
                         int missingCount = missingList.Count();
                         if (missingCount > 0)
                         {

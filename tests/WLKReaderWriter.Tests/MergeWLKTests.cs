@@ -24,6 +24,9 @@ namespace WLKReaderWriter.Tests
                 Write(other, new DateTime(2024, 5, 5), Record(time, 30, 600));
             }
             Write(other, new DateTime(2024, 5, 6), Record(480, 30, 610));
+            Write(main, new DateTime(2024, 5, 7), Record(480, 30, 500));
+            Write(other, new DateTime(2024, 5, 7), Record(480, 30, 620));
+            Write(other, new DateTime(2024, 5, 7), Record(510, 30, 630));
 
             MergeWLK merge = new MergeWLK();
             merge.Show();
@@ -37,7 +40,9 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(new[] { 600, 630, 660, 690, 750 }, Times(main, 5));
             Assert.Equal(new[] { 500, 600, 500, 500, 600 }, Array.ConvertAll(ReadWriteBinaryStructures.getRecordsForDay(main, 5).ToArray(), wr => (int)wr.outsideTemp));
             Assert.Equal(new[] { 480 }, Times(main, 6));
-            Assert.Equal(5 + 2 + 1 + 2, ReadWriteBinaryStructures.getMonthTotalRecords(main));
+            Assert.Equal(new[] { 480, 510 }, Times(main, 7));
+            Assert.Equal(500, ReadWriteBinaryStructures.getRecordsForDay(main, 7)[0].outsideTemp);
+            Assert.Equal(5 + 2 + 1 + 2 + 2 + 2, ReadWriteBinaryStructures.getMonthTotalRecords(main));
             merge.Close();
         }
     }
