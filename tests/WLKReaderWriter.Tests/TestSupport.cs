@@ -58,16 +58,19 @@ namespace WLKReaderWriter.Tests
 
         public static DailySummary1 Summary1(string file, int day)
         {
-            byte[] bytes = File.ReadAllBytes(file);
-            int start = 212 + ReadWriteBinaryStructures.FillDailyIndex(file)[day].startingPos * 88;
-            return (DailySummary1)ReadWriteBinaryStructures.RawDeserialize(bytes.Skip(start).Take(88).ToArray(), typeof(DailySummary1));
+            return (DailySummary1)SummaryRecord(file, day, 0, typeof(DailySummary1));
         }
 
         public static DailySummary2 Summary2(string file, int day)
         {
-            byte[] bytes = File.ReadAllBytes(file);
-            int start = 212 + ReadWriteBinaryStructures.FillDailyIndex(file)[day].startingPos * 88 + 88;
-            return (DailySummary2)ReadWriteBinaryStructures.RawDeserialize(bytes.Skip(start).Take(88).ToArray(), typeof(DailySummary2));
+            return (DailySummary2)SummaryRecord(file, day, 1, typeof(DailySummary2));
+        }
+
+        // The day's first (0) or second (1) summary record
+        private static object SummaryRecord(string file, int day, int which, Type type)
+        {
+            int start = 212 + (ReadWriteBinaryStructures.FillDailyIndex(file)[day].startingPos + which) * 88;
+            return ReadWriteBinaryStructures.RawDeserialize(File.ReadAllBytes(file).Skip(start).Take(88).ToArray(), type);
         }
 
         public static T Field<T>(object owner, string name)
