@@ -151,6 +151,7 @@ namespace WLKReaderWriter
         {
             dayRecords = ReadWriteBinaryStructures.getRecordsForDay(wlkFile, dayDrop.SelectedIndex + 1);
             recordsGrid.Rows.Clear();
+            int position = 0;
             foreach (WeatherRecord wr in dayRecords)
             {
                 List<object> cells = new List<object>();
@@ -160,7 +161,8 @@ namespace WLKReaderWriter
                 {
                     cells.Add(DisplayValue(wr, column));
                 }
-                recordsGrid.Rows.Add(cells.ToArray());
+                // The row keeps its record's place in the day, which its index loses once the grid is sorted
+                recordsGrid.Rows[recordsGrid.Rows.Add(cells.ToArray())].Tag = position++;
             }
         }
 
@@ -229,7 +231,7 @@ namespace WLKReaderWriter
         {
             if (recordsGrid.CurrentRow != null)
             {
-                ReadWriteBinaryStructures.DeleteRecord(wlkFile, recordsGrid.CurrentRow.Index, dayDrop.SelectedIndex + 1);
+                ReadWriteBinaryStructures.DeleteRecord(wlkFile, (int)recordsGrid.CurrentRow.Tag, dayDrop.SelectedIndex + 1);
                 LoadFile();
             }
         }
@@ -253,7 +255,7 @@ namespace WLKReaderWriter
                 return;
             }
 
-            WeatherRecord wr = dayRecords[e.RowIndex];
+            WeatherRecord wr = dayRecords[(int)recordsGrid.Rows[e.RowIndex].Tag];
             double stored;
             if (column.Type == ConvertTypes.Rain)
             {

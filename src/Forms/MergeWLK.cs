@@ -45,7 +45,7 @@ namespace WLKReaderWriter.Forms
             {
                 MonthObject month = new MonthObject();
                 month.MonthNum = i;
-                month.MonthString = Convert.ToDateTime(i + "/1/2000").ToString("MMMM");
+                month.MonthString = new DateTime(2000, i, 1).ToString("MMMM");
                 monthDrop.Items.Add(month);
             }
         }

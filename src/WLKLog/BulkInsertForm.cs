@@ -718,6 +718,10 @@ namespace WLKReaderWriter
             string currentLine = "", importFilePath = ImportFilePath, WLKDirectory = wlkDirectory, mInsert = ""; 
             DateTime importStart, importEnd, dtPrev = DateTime.MinValue, dtCur = DateTime.MaxValue;
 
+            // Each import writes only its own rows, not those of an earlier or a cancelled one
+            weatherRecords.Clear();
+            recordDates.Clear();
+
             if (System.IO.File.Exists(importFilePath))
             {
                 System.IO.StreamReader obsReader;
@@ -1106,7 +1110,7 @@ namespace WLKReaderWriter
                 else if (BulkInsertUtils.IsInt16(sFields[this.bulkInsertStep2.OutDewpointDrop.SelectedIndex], 10))
                 {
                     if (wr.outsideTemp != -32768)
-                        wr.outsideHum = Convert.ToInt16((Conversions.DewpointToHumidity((wr.outsideTemp) / 10.0, Convert.ToDouble(sFields[this.bulkInsertStep2.OutDewpointDrop.SelectedIndex]))) * 10);
+                        wr.outsideHum = Convert.ToInt16((Conversions.DewpointToHumidity((wr.outsideTemp) / 10.0, StandardUnits.Checked ? Convert.ToDouble(sFields[this.bulkInsertStep2.OutDewpointDrop.SelectedIndex]) : WeatherCalculations.CelsiusToFahrenheit(Convert.ToDouble(sFields[this.bulkInsertStep2.OutDewpointDrop.SelectedIndex])))) * 10);
                     else
                         wr.outsideHum = -32768;
                 }
@@ -1625,7 +1629,7 @@ namespace WLKReaderWriter
                     // if it is metric we just convert to inches from mm and continue on our merry way...
                     if (this.bulkInsertStep3.ETUnits.SelectedIndex == 1)
                     {
-                        et = et * 0.254;
+                        et = WeatherCalculations.MMToInches(et);
                     }
                 }
                 if (sFields[this.bulkInsertStep3.EvapoTransDrop.SelectedIndex] == "---")

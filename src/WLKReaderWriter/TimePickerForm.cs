@@ -177,6 +177,7 @@ namespace WLKReaderWriter
 		this.minuteBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 		this.minuteBox.TextChanged += new System.EventHandler(this.minuteBox_TextChanged);
 		this.minuteBox.MouseLeave += new System.EventHandler(this.minuteBox_MouseLeave);
+		this.minuteBox.Leave += new System.EventHandler(this.minuteBox_MouseLeave);
 		// 
 		// label1
 		// 

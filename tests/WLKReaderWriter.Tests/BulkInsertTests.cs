@@ -86,6 +86,37 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(30, Summary1(march, 31).dataSpan);
             Assert.Equal(770, Summary1(march, 31).avgOutTemp);
             Assert.Equal(60, Summary1(april, 1).dataSpan);
+
+            // A second import from the same form writes only its own rows
+            string secondFolder = NewFolder();
+            BulkInsertStep1 step1 = Field<BulkInsertStep1>(form, "bulkInsertStep1");
+            step1.ImportFile.Text = ImportFile("05/02/2024;12:00;30;20;55;10;0;1013");
+            step1.WLKDirctoryPath.Text = secondFolder;
+            Answer(form.StartImport, Click("No"), Click("OK"), Click("OK"));
+            Assert.Equal(new[] { "2024-05.wlk" }, Directory.GetFiles(secondFolder).Select(Path.GetFileName).ToArray());
+            Assert.Equal(new[] { 720 }, Times(Path.Combine(secondFolder, "2024-05.wlk"), 2));
+            form.Close();
+        }
+
+        [Fact]
+        public void MetricEvapotranspirationAndDewpointAreConvertedToInchesAndFahrenheit()
+        {
+            BulkInsertForm form = StepThrough(ImportFile("05/02/2024;10:00;30;20;10;10;5.08;1013"), NewFolder(), true);
+            ChooseColumns(form);
+            BulkInsertStep2 step2 = Field<BulkInsertStep2>(form, "bulkInsertStep2");
+            step2.OutHumDrop.SelectedIndex = -1;
+            step2.OutDewpointDrop.SelectedIndex = 4;
+            step2.RainDrop.SelectedIndex = -1;
+            Field<BulkInsertStep3>(form, "bulkInsertStep3").EvapoTransDrop.SelectedIndex = 6;
+            int day = 0;
+            WeatherRecord wr = new WeatherRecord();
+            BadRecord.InvalidFieldResult result = BadRecord.InvalidFieldResult.cancel;
+
+            Answer(() => result = form.WRCreateMatch("05/02/2024;10:00;30;20;10;10;5.08;1013", 1, new[] { ';' }, ref wr, ref day));
+            Assert.Equal(BadRecord.InvalidFieldResult.cont, result);
+            Assert.Equal(680, wr.outsideTemp);
+            Assert.Equal(530, wr.outsideHum);               // a 10 C dewpoint at 20 C
+            Assert.Equal(200, wr.ET);                       // 5.08 mm in thousandths of inches
             form.Close();
         }
 

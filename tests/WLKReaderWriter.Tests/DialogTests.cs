@@ -56,6 +56,26 @@ namespace WLKReaderWriter.Tests
         }
 
         [Fact]
+        public void MinutesTypedAndLeftByTheKeyboardFillTheIntervals()
+        {
+            TimePickerForm picker = new TimePickerForm();
+            picker.Show();
+            Field<TextBox>(picker, "hourBox").Focus();
+            Field<TextBox>(picker, "hourBox").Text = "10";
+            Field<TextBox>(picker, "minuteBox").Text = "00";
+            Assert.Equal(new[] { "1", "5", "10", "15", "30", "60", "120" }, Intervals(picker));
+
+            // Typed over, the minutes are checked again when the focus leaves them
+            Field<TextBox>(picker, "minuteBox").Focus();
+            Field<TextBox>(picker, "minuteBox").Text = "07";
+            Assert.Equal(new[] { "1" }, Intervals(picker));
+            Field<TextBox>(picker, "minuteBox").Focus();
+            Answer(() => Field<TextBox>(picker, "minuteBox").Text = "75", Click("OK"));
+            Assert.Equal("", Field<TextBox>(picker, "minuteBox").Text);
+            picker.Close();
+        }
+
+        [Fact]
         public void TheValueDialogRefusesAMalformedNumber()
         {
             InputboxDialog dialog = new InputboxDialog("New value", "Edit Value");

@@ -1,4 +1,7 @@
 using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WLKReaderWriter.Forms;
 using Xunit;
@@ -44,6 +47,23 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(500, ReadWriteBinaryStructures.getRecordsForDay(main, 7)[0].outsideTemp);
             Assert.Equal(5 + 2 + 1 + 2 + 2 + 2, ReadWriteBinaryStructures.getMonthTotalRecords(main));
             merge.Close();
+        }
+
+        [Fact]
+        public void TheMonthsAreNamedUnderADayFirstCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            try
+            {
+                MergeWLK merge = new MergeWLK();
+                Assert.Equal(new[] { "enero", "febrero", "diciembre" }, new[] { 0, 1, 11 }.Select(i => Field<ComboBox>(merge, "monthDrop").Items[i].ToString()).ToArray());
+                merge.Close();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

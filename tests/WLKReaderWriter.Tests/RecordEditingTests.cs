@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using static WLKReaderWriter.Tests.TestSupport;
 
@@ -41,6 +43,33 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(705, ReadWriteBinaryStructures.getRecordsForDay(file, 3)[1].outsideTemp);
             Assert.Equal(705, Summary1(file, 3).avgOutTemp);
             Assert.Equal(7, ReadWriteBinaryStructures.getMonthTotalRecords(file));
+        }
+
+        [Fact]
+        public void TheMainWindowDeletesAndEditsTheSelectedRecordOfASortedGrid()
+        {
+            string file = NewWlk(NewFolder(), "2024-05.wlk");
+            Write(file, new DateTime(2024, 5, 5), Record(600, 30, 700));
+            Write(file, new DateTime(2024, 5, 5), Record(630, 30, 650));
+            Write(file, new DateTime(2024, 5, 5), Record(660, 30, 750));
+            MainForm main = new MainForm();
+            main.Show();
+            Call(main, "OpenFile", file);
+            Field<ComboBox>(main, "dayDrop").SelectedIndex = 4;
+            DataGridView grid = Field<DataGridView>(main, "recordsGrid");
+
+            // Sorted by outside temperature the first row is 10:30
+            grid.Sort(grid.Columns["colOutsideTemp"], ListSortDirection.Ascending);
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Call(main, "deleteRecordButton_Click", main, EventArgs.Empty);
+            Assert.Equal(new[] { 600, 660 }, Times(file, 5));
+
+            // Sorted the other way the first row is 11:00
+            grid.Sort(grid.Columns["colOutsideTemp"], ListSortDirection.Descending);
+            Answer(() => Call(main, "recordsGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["colOutsideTemp"].Index, 0)),
+                form => { ((InputboxDialog)form).ReturnValue = "80"; form.Close(); });
+            Assert.Equal(new[] { 700, 800 }, ReadWriteBinaryStructures.getRecordsForDay(file, 5).Select(wr => (int)wr.outsideTemp).ToArray());
+            main.Close();
         }
 
         [Fact]
