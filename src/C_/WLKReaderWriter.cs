@@ -450,18 +450,20 @@ namespace WLKReaderWriter {
             byte[] b = new byte[arrayLength];
             byte[] values = new byte[2];
             
-            for (int ia = 0; ia < arrayLength - 1; ia++) {
+            // Each 3 bytes hold two values; the third byte is the one they share
+            for (int ia = 0; ia < arrayLength / 3 * 2; ia++) {
+                int i = ia / 2 * 3;
                 if (ia % 2 == 0) {
-                    values = ConvertBytes(true, 4095, (byte)(ia + 2));
+                    values = ConvertBytes(true, 4095, b[i + 2]);
                     
-                    b[ia] = values[0];
-                    b[ia+2] = values[1];
+                    b[i] = values[0];
+                    b[i+2] = values[1];
                 }
                 else {
-                    values = ConvertBytes(false, 4095, (byte)(ia+1));
+                    values = ConvertBytes(false, 4095, b[i + 2]);
                     
-                    b[ia] = values[0];
-                    b[ia+1] = values[1];
+                    b[i+1] = values[0];
+                    b[i+2] = values[1];
                 }
             }
             return b;
@@ -475,21 +477,23 @@ namespace WLKReaderWriter {
             byte[] b = new byte[arrayLength];
             byte[] values = new byte[2];
 
-            for (int ib = 0; ib < arrayLength - 2; ib++)
+            // Each 3 bytes hold two values; the third byte is the one they share
+            for (int ib = 0; ib < arrayLength / 3 * 2; ib++)
             {
+                int i = ib / 2 * 3;
                 if (ib % 2 == 0)
                 {
-                    values = ConvertBytes(true, 2047, (byte)(ib + 2));
+                    values = ConvertBytes(true, 2047, b[i + 2]);
 
-                    b[ib] = values[0];
-                    b[ib + 2] = values[1];
+                    b[i] = values[0];
+                    b[i + 2] = values[1];
                 }
                 else
                 {
-                    values = ConvertBytes(false, 2047, (byte)(ib + 1));
+                    values = ConvertBytes(false, 2047, b[i + 2]);
 
-                    b[ib] = values[0];
-                    b[ib + 1] = values[1];
+                    b[i + 1] = values[0];
+                    b[i + 2] = values[1];
                 }
             }
             return b;
@@ -1367,8 +1371,8 @@ namespace WLKReaderWriter {
                 tempHI = -999.9;
             }
             else {
-                Tempi1 = (LRTVV2 - LRTVV1) * (0.2 * l) + LRTVV1;
-                Tempi2 = (HRTVV2 - HRTVV1) * (0.2 * l) + HRTVV1;
+                Tempi1 = (LRTVV2 - LRTVV1) * (0.2 * (humidity - humLR * 5)) + LRTVV1;
+                Tempi2 = (HRTVV2 - HRTVV1) * (0.2 * (humidity - humLR * 5)) + HRTVV1;
                 tempHI = Math.Round((rema * (Tempi2 - Tempi1)) + Tempi1, 1);
             }
             return tempHI;

@@ -31,6 +31,11 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(new[] { 690, 720, 780 }, Times(file, 3));
             Assert.Equal(new[] { 600 }, Times(file, 7));
 
+            // A new day's summaries hold blank times, 4095 minutes each
+            DateTime blank = new DateTime(2024, 5, 7).AddMinutes(4095);
+            Assert.All(typeof(timeValues).GetFields().Select(f => f.GetValue(Conversions.FillTimeStruct(Summary1(file, 7), new DateTime(2024, 5, 7)))), time => Assert.Equal(blank, time));
+            Assert.All(typeof(timeValues2).GetFields().Select(f => f.GetValue(Conversions.FillTimeStruct2(Summary2(file, 7), new DateTime(2024, 5, 7)))), time => Assert.Equal(blank, time));
+
             Assert.True(ReadWriteBinaryStructures.DeleteRecord(file, 1, 3));
             Assert.Equal(new[] { 690, 780 }, Times(file, 3));
             Assert.Equal(new[] { 600 }, Times(file, 7));

@@ -120,6 +120,34 @@ namespace WLKReaderWriter.Tests
             short[] read = { directions.N, directions.NNE, directions.NE, directions.ENE, directions.E, directions.ESE, directions.SE, directions.SSE,
                 directions.S, directions.SSW, directions.SW, directions.WSW, directions.W, directions.WNW, directions.NW, directions.NNW };
             Assert.Equal(bins, read);
+
+            // Blank directions read as blank, 2047 each
+            ds2.dirBins = Conversions.FillBlankWindDirectionArray(24);
+            directions = Conversions.FillWindDirections(ds2);
+            Assert.All(new[] { directions.N, directions.NNE, directions.ENE, directions.NNW }, direction => Assert.Equal(2047, direction));
+        }
+
+        [Fact]
+        public void TheComfortAndSolarFormulasGiveSoundValues()
+        {
+            // The heat index is interpolated by where the humidity lies in its five-percent band
+            double halfway = (Conversions.CalcHeatIndex(90, 40) + Conversions.CalcHeatIndex(90, 45)) / 2;
+            Assert.InRange(Conversions.CalcHeatIndex(90, 42.5), halfway - 0.1, halfway + 0.1);
+
+            // The wind term's table runs from 50 to 125 F
+            Assert.Equal(WeatherCalculations.CalcWindTerm(50, 10), WeatherCalculations.CalcWindTerm(40, 10));
+            Assert.Equal(WeatherCalculations.CalcWindTerm(125, 10), WeatherCalculations.CalcWindTerm(130, 10));
+
+            Assert.Equal(101.3, WeatherCalculations.PressureInKPa(29.92));
+
+            // The sun is over the equator at the March equinox, in 2024 as in 2000
+            Assert.InRange(WeatherCalculations.CalcSolarDeclination(new DateTime(2024, 3, 20, 12, 0, 0), 0), -0.01, 0.01);
+
+            // Near noon at 40 N in June the sun is high: strong radiation, a low albedo
+            DateTime noon = new DateTime(2024, 6, 21, 12, 0, 0);
+            Assert.InRange(WeatherCalculations.CalcI(noon, -7, -105, 40), 1000, 1367);
+            Assert.InRange(WeatherCalculations.CalcAlbedo(0, noon, -7, -105, 40), 0, 1);
+            Assert.InRange(WeatherCalculations.CalcEa0(68, 50, noon, -7), 0, 1);
         }
     }
 }

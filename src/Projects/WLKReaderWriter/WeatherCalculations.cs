@@ -61,7 +61,7 @@ namespace WLKReaderWriter
         //convert to KPa
         public static double PressureInKPa(double pressureIN)
         {
-            return Math.Round(pressureIN * 33.8639,1);
+            return Math.Round(pressureIN * 3.38639,1);
         }
         #endregion
         //calculation functions
@@ -212,7 +212,7 @@ namespace WLKReaderWriter
         }
         public static double CalcSolarDeclination(DateTime curDate, double timeZone)
         {
-            TimeSpan span = curDate - new DateTime(2000, 1, 1);
+            TimeSpan span = curDate - new DateTime(curDate.Year - 1, 12, 31);
             double serialDayMainden = span.Days + ((span.Hours * 60 + span.Minutes) / 1440.0);
             double radians = (2.0 * Math.PI * (serialDayMainden - 1)) / 365.0;            
             return (0.006918 - 0.399912 * Math.Cos(radians) + 0.070257 * Math.Sin(radians) - 0.006758 * Math.Cos(2.0 * radians) + 0.000907 * Math.Sin(2.0 * radians) - 0.002697 * Math.Cos(3.0 * radians) + 0.00148 * Math.Sin(3.0 * radians));
@@ -329,7 +329,7 @@ namespace WLKReaderWriter
         {
             double r = Calcr(curDate, timeZone);
             double hr = Calchr(curDate, timeZone, longitude, latitude);
-            return GSC / Math.Pow(r,2.0) * Math.Sin(hr);
+            return GSC / Math.Pow(r,2.0) * Math.Cos(hr);
         }
         public static double CalcAlbedo(double solarRadiation, DateTime curDate, double timeZone, double longitude, double latitude)
         {
@@ -340,7 +340,7 @@ namespace WLKReaderWriter
             if ((solarRadiation / ioa) > 0.375)
                 return 0.26;
             else
-                return 0.00158 * hd + 0.386 * Math.Pow(e, -0.0188 * hd);
+                return 0.00158 * hd + 0.386 * Math.Exp(-0.0188 * hd);
         }
         public static double CalcDayAngle(DateTime curDate)
         {
@@ -376,7 +376,7 @@ namespace WLKReaderWriter
             double tempC = WeatherCalculations.FahrenheitToCelsius(tempF);
             double edmb = Calcedmb(tempF, humidity);
             double tempK = WeatherCalculations.CelsiusToKelvin(tempC);
-            return 1.08 * (1.0 - Math.Pow(e, -1.0 * Math.Pow(edmb, ((tempK / 2016.0)))));
+            return 1.08 * (1.0 - Math.Exp(-1.0 * Math.Pow(edmb, ((tempK / 2016.0)))));
         }
         public static double CalcRn(double tempF, double solarRadiation, DateTime curDate, double timeZone, double longitude, double latitude, double altitudeFeet)
         {
@@ -501,6 +501,8 @@ namespace WLKReaderWriter
             double windTerm = 0;
 
             if (windSpeed > 40)  windSpeed = 40; // 40 is maximum used in this table
+            if (tempF < 50)  tempF = 50;         // the table's rows run from 50 to 125
+            if (tempF > 125)  tempF = 125;
 
             WCLookup[0] = new int[] { 0, -2, -4, -5, -6, -7, -8, -9, -9 };
             WCLookup[1] = new int[] { 0, -1, -3, -5, -6, -7, -8, -9, -9 };
