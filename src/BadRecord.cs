@@ -35,7 +35,6 @@ namespace WLKReaderWriter
 		public BadRecord()
 		{
 			InitializeComponent();
-			// ENG-3193
 			fillLabels();
 		}
 
@@ -43,13 +42,10 @@ namespace WLKReaderWriter
 		{
 			InitializeComponent();
 			TextLabel.Text = displayText;
-			// ENG-3193
 			fillLabels();
 		}
-		//ENG-3183
 		private void fillLabels()
 		{
-			//ENG-2098 
 			string tLanguage = WLKReaderWriter.Properties.Settings.Default.Language; 
 			
 			if(tLanguage == "")

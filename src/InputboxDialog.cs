@@ -34,12 +34,10 @@ namespace WLKReaderWriter
 			CaptionTextLabel.Text = captionText;
 			this.Text = captionTitle;
 			
-			// ENG-3193
 			fillLabels();
 		
 		}
 		
-		// ENG-3193
 		private void fillLabels()
 		{
 			string tLanguage = WLKReaderWriter.Properties.Settings.Default.Language; 
@@ -186,16 +184,15 @@ namespace WLKReaderWriter
 			
 			if ( myReturnValue != null && myReturnValue != "" )
 			{
-				//Bug 2580 : function check that the input one or ..
+				//Check that the input holds no ".."
 				
 				if ( myReturnValue.IndexOf ( ".." ) >= 0 )
 				{
 					trueOrFalse = false;
 				}
 			
-				//Bug2578 : found '-' in the middle of the input and wasn't '---'
+				//Found '-' in the middle of the input and wasn't '---'
 				//			Another checking for the case that the input "---"
-				//			Changed at 7 August 2005
 				if ( myReturnValue.IndexOf ( "----" ) >= 0 && trueOrFalse != false)
 				{
 					trueOrFalse = false;
@@ -227,7 +224,6 @@ namespace WLKReaderWriter
 					}
 					else
 					{
-						// ENG-3193						
 						MessageBox.Show ( (string)labelText["inputBoxDialogErrorMessage"] );
 						
 						InputBox.Text = "";
