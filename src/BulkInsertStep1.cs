@@ -458,8 +458,8 @@ namespace WLKReaderWriter
                     catch (Exception ex)
                     {
                         Cursor = Cursors.Default;
-                        bool email = WLKLogger.ErrorLogMessage(ex.Message + "\n" + ex.StackTrace);
-                        if (email)
+                        bool logged = WLKLogger.ErrorLogMessage(ex.Message + "\n" + ex.StackTrace);
+                        if (logged)
                         {
                             MessageBox.Show((string)labelText["ReadingImportFileError1"] + "\n" +
                             (string)labelText["ReadingImportError1"] + " " +
@@ -499,8 +499,8 @@ namespace WLKReaderWriter
             }
             catch (Exception ex)
             {
-                bool email = WLKLogger.ErrorLogMessage(ex.Message + "\n" + ex.StackTrace);
-                if (email)
+                bool logged = WLKLogger.ErrorLogMessage(ex.Message + "\n" + ex.StackTrace);
+                if (logged)
                 {
                     MessageBox.Show((string)labelText["ReadingImportDirectoryError1"] + "\n" +
                     (string)labelText["ReadingImportError1"] + " " +

@@ -1481,10 +1481,10 @@ namespace WLKReaderWriter {
         // Rounding Methods
         //
         /// <summary>
-        /// Return an Int32 rounded to the specified valThere.
+        /// Return an Int32 rounded to the specified multiple.
         /// </summary>
         /// <param name="num">Value to round.</param>
-        /// <param name="numToRoundTo">Valthere to round to.</param>
+        /// <param name="numToRoundTo">Multiple to round to.</param>
         /// <returns>Rounded value.</returns>
         public static int RoundTo(double num, int numToRoundTo)
         {
@@ -1496,10 +1496,10 @@ namespace WLKReaderWriter {
         }
 
         /// <summary>
-        /// Round up and return an Int32 to the specified valThere.
+        /// Round up and return an Int32 to the specified multiple.
         /// </summary>
         /// <param name="num">Value to round up.</param>
-        /// <param name="numToRoundTo">Valthere to round to.</param>
+        /// <param name="numToRoundTo">Multiple to round to.</param>
         /// <returns>Rounded value.</returns>
         public static int RoundUpTo(double num, int numToRoundTo)
         {

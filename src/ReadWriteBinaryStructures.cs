@@ -859,7 +859,7 @@ namespace WLKReaderWriter
             Int16[] dirBins = new Int16[16];
 
             Int64 TOutSum = 0, TInSum = 0, BarSum = 0, THumSum = 0, DewSum = 0, WindSum = 0, HeatSum = 0, WindChillSum = 0;
-            Int32 zCount = 0, pCount = 0, iCount = 0, oCount = 0, hCount = 0, wCount = 0, bCount = 0;
+            Int32 outTempCount = 0, windCount = 0, inTempCount = 0, dewCount = 0, outHumCount = 0, windChillCount = 0, barCount = 0;
 
             Int64 fpos = di.startingPos * 88;
             float rainAmount = 0;
@@ -907,7 +907,7 @@ namespace WLKReaderWriter
                     if (wr.outsideTemp != -32768)
                     {
                         TOutSum += wr.outsideTemp;
-                        zCount++;
+                        outTempCount++;
 
                         if (wr.outsideTemp > ds2.hiWetBulb)
                         {
@@ -941,7 +941,7 @@ namespace WLKReaderWriter
                     if (wr.insideTemp != -32768)
                     {
                         TInSum += wr.insideTemp;
-                        iCount++;
+                        inTempCount++;
 
                         if (wr.insideTemp > ds1.hiInTemp)
                         {
@@ -958,7 +958,7 @@ namespace WLKReaderWriter
                     if (wr.outsideHum != -32768)
                     {
                         THumSum += wr.outsideHum;
-                        hCount++;
+                        outHumCount++;
 
                         if (wr.outsideHum > ds1.hiOutHum)
                         {
@@ -976,7 +976,7 @@ namespace WLKReaderWriter
                     {
                         dewpoint = Conversions.HumidityToDewpoint(wr.outsideTemp / 10.0, wr.outsideHum / 10.0);
                         DewSum += Convert.ToInt64(dewpoint * 10);
-                        oCount++;
+                        dewCount++;
 
                         if (dewpoint * 10 > ds1.hiDew)
                         {
@@ -1008,7 +1008,7 @@ namespace WLKReaderWriter
                         windChill = Conversions.CalcWindChill(wr.outsideTemp / 10.0, wr.windSpeed / 10.0);
 
                         WindChillSum += Convert.ToInt64(windChill * 10);
-                        wCount++;
+                        windChillCount++;
 
                         if (windChill * 10 > ds1.hiChill)
                         {
@@ -1106,7 +1106,7 @@ namespace WLKReaderWriter
                             dirBins[wr.windDirection] += wr.archiveInterval;
                         }
                         WindSum += wr.windSpeed;
-                        pCount++;
+                        windCount++;
 
                         if(ds1.dailyWindRunTotal == -32768)
                         {
@@ -1135,7 +1135,7 @@ namespace WLKReaderWriter
                     if (wr.barometer != -32768)
                     {
                         BarSum += wr.barometer;
-                        bCount++;
+                        barCount++;
 
                         if (wr.barometer > ds1.hiBar)
                         {
@@ -1226,34 +1226,34 @@ namespace WLKReaderWriter
                     }
                 }
                 ds1.dataSpan = dataSpan;
-                if (zCount > 0)
+                if (outTempCount > 0)
                 {
-                    ds1.avgOutTemp = Convert.ToInt16(TOutSum / zCount);
+                    ds1.avgOutTemp = Convert.ToInt16(TOutSum / outTempCount);
                 }
                 else
                 {
                     ds1.avgOutTemp = -32768;
                 }
-                if (iCount > 0)
+                if (inTempCount > 0)
                 {
-                    ds1.avgInTemp = Convert.ToInt16(TInSum / iCount);
+                    ds1.avgInTemp = Convert.ToInt16(TInSum / inTempCount);
                 }
                 else
                 {
                     ds1.avgInTemp = -32768;
                 }
-                if (wCount > 0)
+                if (windChillCount > 0)
                 {
-                    ds1.avgChill = Convert.ToInt16(WindChillSum / wCount);
+                    ds1.avgChill = Convert.ToInt16(WindChillSum / windChillCount);
                 }
                 else
                 {
                     ds1.avgChill = -32768;
                 }
-                if (oCount > 0)
+                if (dewCount > 0)
                 {
-                    ds1.avgDew = Convert.ToInt16(DewSum / oCount);
-                    ds2.avgHeat = Convert.ToInt16(HeatSum / oCount);
+                    ds1.avgDew = Convert.ToInt16(DewSum / dewCount);
+                    ds2.avgHeat = Convert.ToInt16(HeatSum / dewCount);
                 }
                 else
                 {
@@ -1261,25 +1261,25 @@ namespace WLKReaderWriter
                     ds2.avgHeat = -32768;
                 }
 
-                if (hCount > 0)
+                if (outHumCount > 0)
                 {
-                    ds1.avgOutHum = Convert.ToInt16(THumSum / hCount);
+                    ds1.avgOutHum = Convert.ToInt16(THumSum / outHumCount);
                 }
                 else
                 {
                     ds1.avgOutHum = -32768;
                 }
-                if (bCount > 0)
+                if (barCount > 0)
                 {
-                    ds1.avgBar = Convert.ToInt16(BarSum / bCount);
+                    ds1.avgBar = Convert.ToInt16(BarSum / barCount);
                 }
                 else
                 {
                     ds1.avgBar = -32768;
                 }
-                if (pCount > 0)
+                if (windCount > 0)
                 {
-                    ds1.avgSpeed = Convert.ToInt16(WindSum / pCount);
+                    ds1.avgSpeed = Convert.ToInt16(WindSum / windCount);
                 }
                 else
                 {

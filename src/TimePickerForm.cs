@@ -497,7 +497,7 @@ namespace WLKReaderWriter
         private void FillArcIntervals()
         {
             int minutes = Convert.ToInt32(minuteBox.Text);
-            int hourness = Convert.ToInt32(hourBox.Text);
+            int hour = Convert.ToInt32(hourBox.Text);
             arcInterval.BeginUpdate();
             arcInterval.Items.Clear();
             arcInterval.Items.Add("1".PadLeft(7));  //Always allow the pick
@@ -521,7 +521,7 @@ namespace WLKReaderWriter
             {
                 arcInterval.Items.Add("60".PadLeft(7));
             }
-            if (minutes == 0 && hourness % 2 == 0)  // if minutes are 00 and even hours, then interval is 2 hours
+            if (minutes == 0 && hour % 2 == 0)  // if minutes are 00 and even hours, then interval is 2 hours
             {
                 arcInterval.Items.Add("120".PadLeft(7));
             }

@@ -213,8 +213,8 @@ namespace WLKReaderWriter
         public static double CalcSolarDeclination(DateTime curDate, double timeZone)
         {
             TimeSpan span = curDate - new DateTime(curDate.Year - 1, 12, 31);
-            double serialDayMainden = span.Days + ((span.Hours * 60 + span.Minutes) / 1440.0);
-            double radians = (2.0 * Math.PI * (serialDayMainden - 1)) / 365.0;            
+            double serialDay = span.Days + ((span.Hours * 60 + span.Minutes) / 1440.0);
+            double radians = (2.0 * Math.PI * (serialDay - 1)) / 365.0;            
             return (0.006918 - 0.399912 * Math.Cos(radians) + 0.070257 * Math.Sin(radians) - 0.006758 * Math.Cos(2.0 * radians) + 0.000907 * Math.Sin(2.0 * radians) - 0.002697 * Math.Cos(3.0 * radians) + 0.00148 * Math.Sin(3.0 * radians));
         }
         public static double Calce(DateTime curDate, double timeZone)
