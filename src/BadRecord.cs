@@ -55,9 +55,7 @@ namespace WLKReaderWriter
 			
 			utils.Translate tCurrTranslater = new utils.Translate(tLanguage);
 			 
-			Hashtable labelText = new Hashtable();
-			
-			labelText = tCurrTranslater.MainLabelValues;
+			Hashtable labelText = tCurrTranslater.MainLabelValues;
 			
 			
 			this.Text = (string)labelText["BadRecord"];

@@ -710,12 +710,12 @@ namespace WLKReaderWriter
             this.StepLabel.Text = (string)labelText["Step4Label"];
         }
 
-        private int BulkInsertRecords(char[] delim, string ImportFilePath, string wlkDirectory, int NumberHeaderLines)
+        private int BulkInsertRecords(char[] delim, string importFilePath, string wlkDirectory, int NumberHeaderLines)
         {
             WeatherRecord r = default(WeatherRecord);
-            BadRecord.InvalidFieldResult createMatchResult; int recordCount = 0, currentRow = 0, startRecord = NumberHeaderLines, importCount = 0, dayNum = 0;
+            BadRecord.InvalidFieldResult createMatchResult; int recordCount = 0, currentRow = 0, importCount = 0, dayNum = 0;
             long newPos = 0;
-            string currentLine = "", importFilePath = ImportFilePath, WLKDirectory = wlkDirectory, mInsert = ""; 
+            string currentLine = "";
             DateTime importStart, importEnd, dtPrev = DateTime.MinValue, dtCur = DateTime.MaxValue;
 
             // Each import writes only its own rows, not those of an earlier or a cancelled one
@@ -734,7 +734,6 @@ namespace WLKReaderWriter
                 {
                     obsReader = new System.IO.StreamReader(importFilePath);
                     importStart = DateTime.Now;
-                    long tempPos = obsReader.BaseStream.Position;
                     while (obsReader.Peek() != -1)
                     {
                         currentLine = obsReader.ReadLine();
@@ -805,7 +804,7 @@ namespace WLKReaderWriter
                         ReadWriteBinaryStructures weatherFileStructs = new ReadWriteBinaryStructures();
                         
                         // Get our first file stream
-                        fObs = weatherFileStructs.GetWLKFileStream(dtPrev, WLKDirectory);
+                        fObs = weatherFileStructs.GetWLKFileStream(dtPrev, wlkDirectory);
                         
                         // Make sure there is a valid File stream..if not, let's bail
                         if (fObs == null)
@@ -824,19 +823,14 @@ namespace WLKReaderWriter
                         {
                             dtPrev = recordDates[i];
 
-                            // Get our month.
-                            int month = dtPrev.Month;
-                            mInsert = month.ToString();
-                            if (mInsert.Length < 2) { mInsert = "0" + mInsert; }
-
                             // Make sure the wlkDirectory ends in a ".\\"
-                            if (!WLKDirectory.EndsWith(Path.DirectorySeparatorChar.ToString())  && WLKDirectory != "") { WLKDirectory = WLKDirectory + Path.DirectorySeparatorChar; }
+                            if (!wlkDirectory.EndsWith(Path.DirectorySeparatorChar.ToString())  && wlkDirectory != "") { wlkDirectory = wlkDirectory + Path.DirectorySeparatorChar; }
 
                             //  get a new file stream if the months don't match
                             if ((dtPrev.Month != dtCur.Month) || (dtPrev.Year != dtCur.Year))
                             {
                                 fObs.Close();
-                                fObs = weatherFileStructs.GetWLKFileStream(dtPrev, WLKDirectory);
+                                fObs = weatherFileStructs.GetWLKFileStream(dtPrev, wlkDirectory);
                                 writeBinary = new System.IO.BinaryWriter(fObs);
                                 readBinary = new System.IO.BinaryReader(fObs);
                             }
@@ -1379,8 +1373,8 @@ namespace WLKReaderWriter
                 }
                 if (BulkInsertUtils.IsUInt16(rainFallAmt.ToString(), 100))
                 {
-                    short wlktype = (this.bulkInsertStep2.RainCollectorType);
-                    wr.rain = (ushort)((wlktype & 0xF000) + ((Convert.ToDouble(rainFallAmt) * 100)));
+                    short wlktype = this.bulkInsertStep2.RainCollectorType;
+                    wr.rain = (ushort)((wlktype & 0xF000) + (rainFallAmt * 100));
                 }
                 else
                 {
@@ -1420,7 +1414,7 @@ namespace WLKReaderWriter
                     wr.hiRainRate = -32768;
                 else if (BulkInsertUtils.IsInt16(rainRate.ToString(), 100))
                 {
-                    wr.hiRainRate = (short)(Convert.ToDouble(rainRate) * 100);
+                    wr.hiRainRate = (short)(rainRate * 100);
                 }
                 else
                 {

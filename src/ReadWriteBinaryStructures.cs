@@ -682,12 +682,12 @@ namespace WLKReaderWriter
             BlankRecord.packedTime = packTime;
             BlankRecord.outsideTemp = -32768;
             BlankRecord.hiOutsideTemp = -32768;
-            BlankRecord.lowOutsideTemp = (Int16)16383 + 16384;
+            BlankRecord.lowOutsideTemp = 32767;
             BlankRecord.insideTemp = -32768; 
             BlankRecord.barometer = -32768;
             BlankRecord.outsideHum = -32768;
             BlankRecord.insideHum = -32768; 
-            BlankRecord.rain = (UInt16)4096;
+            BlankRecord.rain = 4096;
             BlankRecord.hiRainRate = -32768; 
             BlankRecord.windSpeed = -32768; 
             BlankRecord.windDirection = 255;
@@ -882,7 +882,7 @@ namespace WLKReaderWriter
                     tmpBA = br.ReadBytes(88);
                     wr = (WeatherRecord)RawDeserialize(tmpBA, wr.GetType());
 
-                    dsDate = (Convert.ToDateTime(recDate).AddMinutes(wr.packedTime));
+                    dsDate = recDate.AddMinutes(wr.packedTime);
                     if (wr.archiveInterval > 0)
                     {
                         dataSpan += wr.archiveInterval;
@@ -896,7 +896,7 @@ namespace WLKReaderWriter
 
                     if (wr.lowOutsideTemp == -32768)
                     {
-                        wr.lowOutsideTemp = (Int16)16383 + 16384;
+                        wr.lowOutsideTemp = 32767;
                     }
 
                     if (wr.lowOutsideTemp < ds1.lowOutTemp)
@@ -980,12 +980,12 @@ namespace WLKReaderWriter
 
                         if (dewpoint * 10 > ds1.hiDew)
                         {
-                            ds1.hiDew = Convert.ToInt16((double)dewpoint * 10);
+                            ds1.hiDew = Convert.ToInt16(dewpoint * 10);
                             ds1TimeValues.highDewPointTime = dsDate;
                         }
                         if (dewpoint * 10 < ds1.lowDew)
                         {
-                            ds1.lowDew = Convert.ToInt16((double)dewpoint * 10);
+                            ds1.lowDew = Convert.ToInt16(dewpoint * 10);
                             ds1TimeValues.lowDewPointTime = dsDate;
                         }
 
@@ -993,12 +993,12 @@ namespace WLKReaderWriter
                         HeatSum += Convert.ToInt64(heatIndex * 10);
                         if (heatIndex * 10 > ds2.hiHeat)
                         {
-                            ds2.hiHeat = Convert.ToInt16((double)heatIndex * 10);
+                            ds2.hiHeat = Convert.ToInt16(heatIndex * 10);
                             ds2TimeValues.highHeatIndexTime = dsDate;
                         }
                         if (heatIndex * 10 < ds2.lowHeat)
                         {
-                            ds2.lowHeat = Convert.ToInt16((double)heatIndex * 10);
+                            ds2.lowHeat = Convert.ToInt16(heatIndex * 10);
                             ds2TimeValues.lowHeatIndexTime = dsDate;
                         }
                     }
@@ -1012,12 +1012,12 @@ namespace WLKReaderWriter
 
                         if (windChill * 10 > ds1.hiChill)
                         {
-                            ds1.hiChill = Convert.ToInt16((double)windChill * 10);
+                            ds1.hiChill = Convert.ToInt16(windChill * 10);
                             ds1TimeValues.highWindChillTime = dsDate;
                         }
                         if (windChill * 10 < ds1.lowChill)
                         {
-                            ds1.lowChill = Convert.ToInt16((double)windChill * 10);
+                            ds1.lowChill = Convert.ToInt16(windChill * 10);
                             ds1TimeValues.lowWindChillTime = dsDate;
                         }
                     }
@@ -1041,7 +1041,7 @@ namespace WLKReaderWriter
                     {
                         hiRainRate = 0;
                     }
-                    if (rainCode == (Int16)0)
+                    if (rainCode == 0)
                     {
                         rainAmount = 0.1f * (wr.rain & 4095);
 
@@ -1050,7 +1050,7 @@ namespace WLKReaderWriter
                             hiRainRate = Convert.ToInt16(0.1f * wr.hiRainRate * 100f);
                         }
                     }
-                    else if (rainCode == (Int16)4096)
+                    else if (rainCode == 4096)
                     {
                         rainAmount = 0.01f * (wr.rain & 4095);
 
@@ -1202,14 +1202,14 @@ namespace WLKReaderWriter
                         }
 
                         if (wr.solarRad != -32768 && 
-                            statPos.Longitude != (double)-200.0 && statPos.Latitude != (double)-200.0
-                            && statPos.Altitude != (double)-9999.0)
+                            statPos.Longitude != -200.0 && statPos.Latitude != -200.0
+                            && statPos.Altitude != -9999.0)
                         {
                             qg = WeatherCalculations.CalcQg(statPos.Altitude, 
                                 rD.AddMinutes(wr.packedTime), statPos.TimeZone, 
                                 statPos.Longitude, statPos.Latitude,
                                 wr.solarRad, wr.extraRad,
-                                Convert.ToDouble(wr.outsideTemp / 10d), Convert.ToInt16(wr.outsideHum / 10), wr.windSpeed / 10d);
+                                wr.outsideTemp / 10d, Convert.ToInt16(wr.outsideHum / 10), wr.windSpeed / 10d);
 
                             thsw = Convert.ToInt16(WeatherCalculations.CalcTHSWIndex(TOut, outHum, windSpd, qg) * 10);
                             if (thsw > ds2.hiTHSW)
@@ -1294,7 +1294,7 @@ namespace WLKReaderWriter
                 ds1.hi10MinDir = 255;
                 if (integratedRad != -32768)
                 {
-                    ds2.dailySolarEnergy = Convert.ToInt16((float)integratedRad / 11.622 * 10);
+                    ds2.dailySolarEnergy = Convert.ToInt16(integratedRad / 11.622 * 10);
                 }
                 else
                 {

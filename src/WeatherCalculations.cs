@@ -182,12 +182,11 @@ namespace WLKReaderWriter
         public static double CalcDj2000(DateTime curDate, double timeZone)
         {
             int timei = CalcTimei(curDate);
-            int dgtm = CalcDgtm(curDate, timei, timeZone);
             int hourGTM = CalcTimeGMT(timei, timeZone);
             DateTime j2000 = new DateTime(2000,1,1);
             TimeSpan span = curDate  - j2000;
             int di = span.Days;
-            return (di - 0.5 + ((double)hourGTM) / 1440.0);
+            return (di - 0.5 + hourGTM / 1440.0);
         }
         public static double CalcLprime(DateTime curDate, double timeZone)
         {
@@ -204,7 +203,6 @@ namespace WLKReaderWriter
         public static double CalcC(DateTime curDate, double timeZone)
         {
             double m = CalcM(curDate, timeZone);
-            double lprime = CalcLprime(curDate, timeZone);
             double dj2000 = CalcDj2000(curDate, timeZone);
 
             double c = (1.914602 - 0.00000013188 * dj2000) * Math.Sin(m) + (0.019993 - 0.000000002765 * dj2000) * Math.Sin(2.0 * m);
@@ -287,9 +285,7 @@ namespace WLKReaderWriter
         }
         public static double CalcRa(double altitudeFeet, DateTime curDate, double timeZone, double longitude, double latitude)
         {
-            double zm = CalcZm(altitudeFeet);
             double r = Calcr(curDate, timeZone);
-            double idf = CalcI(curDate, timeZone, longitude, latitude);
             double hr = Calchr(curDate, timeZone, longitude, latitude);
             return GSC * r * Math.Cos(hr);
         }
@@ -335,7 +331,6 @@ namespace WLKReaderWriter
         {
             double ioa = CalcI(curDate, timeZone, longitude, latitude);
             double hd = Calchd(curDate, timeZone, longitude, latitude);
-            double e = Calce(curDate, timeZone);
             //check to make sure overcast before adjusting
             if ((solarRadiation / ioa) > 0.375)
                 return 0.26;
@@ -346,7 +341,7 @@ namespace WLKReaderWriter
         {
             TimeSpan span = curDate.Date - new DateTime(curDate.Year,1,1);
             int serialday = span.Days;
-            return ((double)360 * (double)serialday / 365) * (Math.PI / 180);
+            return (360.0 * serialday / 365) * (Math.PI / 180);
         }
         public static double CalcEarthRadiusVector(DateTime curDate)
         {
@@ -372,7 +367,6 @@ namespace WLKReaderWriter
         }
         public static double CalcEa0(double tempF, short humidity, DateTime curDate, double timeZone)
         {
-            double e = Calce(curDate, timeZone);
             double tempC = WeatherCalculations.FahrenheitToCelsius(tempF);
             double edmb = Calcedmb(tempF, humidity);
             double tempK = WeatherCalculations.CelsiusToKelvin(tempC);
@@ -485,7 +479,6 @@ namespace WLKReaderWriter
             Int32 tempRoundUp = 0;
 
             Int32 windMPHRoundDown = 0;
-            Int32 windMPHRoundUp = 0;
 
             double tempDelta = 0;
             double windDelta = 0;
@@ -568,10 +561,10 @@ namespace WLKReaderWriter
             windMPHCeiling = windMPHCeiling / 5;
 
 
-            WC1 = Convert.ToInt32(WCLookup[tempRoundUp][windMPHCeiling]);
-            WC2 = Convert.ToInt32(WCLookup[tempRoundUp][windMPHRoundDown]);
-            WC3 = Convert.ToInt32(WCLookup[tempRoundDown][windMPHCeiling]);
-            WC4 = Convert.ToInt32(WCLookup[tempRoundDown][windMPHRoundDown]);
+            WC1 = WCLookup[tempRoundUp][windMPHCeiling];
+            WC2 = WCLookup[tempRoundUp][windMPHRoundDown];
+            WC3 = WCLookup[tempRoundDown][windMPHCeiling];
+            WC4 = WCLookup[tempRoundDown][windMPHRoundDown];
 
             TMP1 = ((double)WC2 - WC1) * (0.2 * windDelta) + WC1;
             TMP2 = ((double)WC4 - WC3) * (0.2 * windDelta) + WC3;

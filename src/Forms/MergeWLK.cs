@@ -149,7 +149,7 @@ namespace WLKReaderWriter.Forms
                                 }
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             MessageBox.Show("There was an error opening and writing to the WLK file.  Please make sure that the file is not in use by WeatherLink or any other program.");
                             if (bw != null)
@@ -192,7 +192,7 @@ namespace WLKReaderWriter.Forms
                                     }
                                 }
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
                                 MessageBox.Show("There was an error opening and writing to the WLK file.  Please make sure that the file is not in use by WeatherLink or any other program.");
                                 if (bw != null)
@@ -236,7 +236,7 @@ namespace WLKReaderWriter.Forms
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     MessageBox.Show("There was an error opening and writing to the WLK file.  Please make sure that the file is not in use by WeatherLink or any other program.");
                     if (bw != null)
