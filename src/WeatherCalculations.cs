@@ -77,7 +77,7 @@ namespace WLKReaderWriter
         public static double CalcEa(double tempC)
         {
             double exponent = (17.27 * tempC) / (tempC + 237.3);
-            return 0.6112 * Math.Pow(2.718281828459045, exponent);
+            return 0.6112 * Math.Pow(Math.E, exponent);
         }
         public static double CalcEd(double Ea, short humidity)
         {
