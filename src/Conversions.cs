@@ -820,8 +820,6 @@ namespace WLKReaderWriter {
 
             String tText = inText.Trim();
             double trOut = 0;
-            char[] cs;
-            cs = tText.ToCharArray();
             Boolean validText = true;
             Hashtable ht = tr.MainLabelValues;
 
