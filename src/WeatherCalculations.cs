@@ -475,10 +475,10 @@ namespace WLKReaderWriter
 
             int[][] WCLookup = new int[16][];
 
-            Int32 tempRoundDown = 0;
-            Int32 tempRoundUp = 0;
+            Int32 tempCeiling = 0;
+            Int32 tempFloor = 0;
 
-            Int32 windMPHRoundDown = 0;
+            Int32 windCeiling = 0;
 
             double tempDelta = 0;
             double windDelta = 0;
@@ -514,57 +514,57 @@ namespace WLKReaderWriter
             WCLookup[14] = new int[] { 0, 0, 0,1,1,2, 3,4, 4 };
             WCLookup[15] = new int[] { 0, 0, 0, 0, 0, 1,1, 1, 1 };
 
-            tempRoundDown = Conversions.RoundTo(tempF, 5);
-            windMPHRoundDown = Conversions.RoundTo(windSpeed, 5); // round to nearest 5th value
+            tempCeiling = Conversions.RoundTo(tempF, 5);
+            windCeiling = Conversions.RoundTo(windSpeed, 5); // round to nearest 5th value
 
             // assign the floor then the ceiling temperature values (that bracket the adjusted temperatures)
-            if (tempRoundDown < tempF)  // round down
+            if (tempCeiling < tempF)  // round down
             {
-                tempRoundUp = tempRoundDown;
-                tempRoundDown = tempRoundDown + 5;
+                tempFloor = tempCeiling;
+                tempCeiling = tempCeiling + 5;
               
             }
-            else if (tempRoundDown > tempF) // round up
+            else if (tempCeiling > tempF) // round up
             {
-                tempRoundUp = tempRoundDown - 5;
+                tempFloor = tempCeiling - 5;
             }
             else
             {
-                tempRoundUp = tempRoundDown;
+                tempFloor = tempCeiling;
             }
-            tempDelta = tempF - tempRoundUp;
+            tempDelta = tempF - tempFloor;
 
             // for low temperature read row relevant to temp 
-            tempRoundDown = (tempRoundDown - 50) / 5;
-            tempRoundUp = (tempRoundUp - 50) / 5;
+            tempCeiling = (tempCeiling - 50) / 5;
+            tempFloor = (tempFloor - 50) / 5;
 
      
             // assign the floor then the ceiling wind speed values (that bracket the current wind speed)
-            Int32 windMPHCeiling = 0;
-            if (windMPHRoundDown < windSpeed)
+            Int32 windFloor = 0;
+            if (windCeiling < windSpeed)
             {
-                windMPHCeiling = windMPHRoundDown;
-                windMPHRoundDown = windMPHRoundDown + 5;
+                windFloor = windCeiling;
+                windCeiling = windCeiling + 5;
             }
-            else if (windMPHRoundDown > windSpeed)
+            else if (windCeiling > windSpeed)
             {
-                windMPHCeiling = windMPHRoundDown - 5;
+                windFloor = windCeiling - 5;
             }
             else // equal
             {
-                windMPHCeiling = windMPHRoundDown;
+                windFloor = windCeiling;
             }
-            windDelta = windSpeed - windMPHCeiling;
+            windDelta = windSpeed - windFloor;
 
             // for low temperature read column relevant to MPH 
-            windMPHRoundDown = windMPHRoundDown / 5;
-            windMPHCeiling = windMPHCeiling / 5;
+            windCeiling = windCeiling / 5;
+            windFloor = windFloor / 5;
 
 
-            WC1 = WCLookup[tempRoundUp][windMPHCeiling];
-            WC2 = WCLookup[tempRoundUp][windMPHRoundDown];
-            WC3 = WCLookup[tempRoundDown][windMPHCeiling];
-            WC4 = WCLookup[tempRoundDown][windMPHRoundDown];
+            WC1 = WCLookup[tempFloor][windFloor];
+            WC2 = WCLookup[tempFloor][windCeiling];
+            WC3 = WCLookup[tempCeiling][windFloor];
+            WC4 = WCLookup[tempCeiling][windCeiling];
 
             TMP1 = ((double)WC2 - WC1) * (0.2 * windDelta) + WC1;
             TMP2 = ((double)WC4 - WC3) * (0.2 * windDelta) + WC3;
