@@ -1000,7 +1000,6 @@ namespace WLKReaderWriter {
             int humLR = -1;
             int humHR = -1;
             int k = -1;
-            int l = -1;
 
             double LRTVV1 = -9999;
             double LRTVV2 = -9999;
@@ -1357,7 +1356,7 @@ namespace WLKReaderWriter {
                 humLR = k / 5;
                 humHR = humLR;
             }
-            l = humHR - humLR;
+            double humWeight = 0.2 * (humidity - humLR * 5);
 
             LRTVV1 = hiVals[tempLR][humLR] / 10d;
             LRTVV2 = hiVals[tempLR][humHR] / 10d;
@@ -1369,8 +1368,8 @@ namespace WLKReaderWriter {
                 tempHI = -999.9;
             }
             else {
-                Tempi1 = (LRTVV2 - LRTVV1) * (0.2 * (humidity - humLR * 5)) + LRTVV1;
-                Tempi2 = (HRTVV2 - HRTVV1) * (0.2 * (humidity - humLR * 5)) + HRTVV1;
+                Tempi1 = (LRTVV2 - LRTVV1) * humWeight + LRTVV1;
+                Tempi2 = (HRTVV2 - HRTVV1) * humWeight + HRTVV1;
                 tempHI = Math.Round((rema * (Tempi2 - Tempi1)) + Tempi1, 1);
             }
             return tempHI;
