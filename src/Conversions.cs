@@ -447,26 +447,7 @@ namespace WLKReaderWriter {
         /// <param name="arrayLength">Lenth of array to fill.</param>
         /// <returns>Byte array filled with 4095.</returns>
         public static byte[] FillBlankTimeArray(byte arrayLength) {
-            byte[] b = new byte[arrayLength];
-            byte[] values = new byte[2];
-            
-            // Each 3 bytes hold two values; the third byte is the one they share
-            for (int ia = 0; ia < arrayLength / 3 * 2; ia++) {
-                int i = ia / 2 * 3;
-                if (ia % 2 == 0) {
-                    values = ConvertBytes(true, 4095, b[i + 2]);
-                    
-                    b[i] = values[0];
-                    b[i+2] = values[1];
-                }
-                else {
-                    values = ConvertBytes(false, 4095, b[i + 2]);
-                    
-                    b[i+1] = values[0];
-                    b[i+2] = values[1];
-                }
-            }
-            return b;
+            return FillBlankArray(arrayLength, 4095);
         }
         /// <summary>
         /// Fill a byte array of specified length with 2047 = blank values.
@@ -474,26 +455,33 @@ namespace WLKReaderWriter {
         /// <param name="arrayLength">Lenth of array to fill.</param>
         /// <returns>Byte array filled with 2047.</returns>
         public static byte[] FillBlankWindDirectionArray(byte arrayLength) {
+            return FillBlankArray(arrayLength, 2047);
+        }
+
+        /// <summary>
+        /// Fill a byte array of specified length with the blank value, two 12 bit values to each 3 bytes.
+        /// </summary>
+        /// <param name="arrayLength">Lenth of array to fill.</param>
+        /// <param name="blank">Blank value to fill with.</param>
+        /// <returns>Byte array filled with blank.</returns>
+        private static byte[] FillBlankArray(byte arrayLength, int blank) {
             byte[] b = new byte[arrayLength];
             byte[] values = new byte[2];
-
+            
             // Each 3 bytes hold two values; the third byte is the one they share
-            for (int ib = 0; ib < arrayLength / 3 * 2; ib++)
-            {
-                int i = ib / 2 * 3;
-                if (ib % 2 == 0)
-                {
-                    values = ConvertBytes(true, 2047, b[i + 2]);
-
+            for (int ia = 0; ia < arrayLength / 3 * 2; ia++) {
+                int i = ia / 2 * 3;
+                if (ia % 2 == 0) {
+                    values = ConvertBytes(true, blank, b[i + 2]);
+                    
                     b[i] = values[0];
-                    b[i + 2] = values[1];
+                    b[i+2] = values[1];
                 }
-                else
-                {
-                    values = ConvertBytes(false, 2047, b[i + 2]);
-
-                    b[i + 1] = values[0];
-                    b[i + 2] = values[1];
+                else {
+                    values = ConvertBytes(false, blank, b[i + 2]);
+                    
+                    b[i+1] = values[0];
+                    b[i+2] = values[1];
                 }
             }
             return b;
