@@ -74,10 +74,11 @@ namespace WLKReaderWriter
             // Populate the array of 32 DailyIndex structures from file, fileName
 
             DailyIndex[] dailyIndex = new DailyIndex[32];
+            FileStream fs = null;
 
             try
             {
-                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 BinaryReader br = new BinaryReader(fs);
                 br.BaseStream.Seek(20, SeekOrigin.Begin);
                 for (int i = 0; i <= 31; i++)
@@ -93,6 +94,8 @@ namespace WLKReaderWriter
             }
             catch (Exception e)
             {
+                if (fs != null)
+                    fs.Close();
                 Hashtable tsl = getLabelText();
                 if (WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace))
                 {
@@ -151,6 +154,7 @@ namespace WLKReaderWriter
             }
             catch (Exception e)
             {
+                fs.Close();
                 Hashtable tsl = getLabelText();
                 if (WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace))
                 {
@@ -431,7 +435,7 @@ namespace WLKReaderWriter
             int sDay, Int16 packTime, byte archiveInterval)
         {
             // Inserts another record between selectedIndex and selected index+1.
-            FileStream fs;
+            FileStream fs = null;
             BinaryWriter bw;
             BinaryReader br;
             DailyIndex dI = new DailyIndex();
@@ -521,6 +525,8 @@ namespace WLKReaderWriter
             }
             catch (Exception e)
             {
+                if (fs != null)
+                    fs.Close();
                 Hashtable tsl = getLabelText();
                 if (WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace))
                 {
@@ -538,7 +544,7 @@ namespace WLKReaderWriter
         {
             // Deletes the record at selectedIndex from fileName.
 
-            FileStream fs;
+            FileStream fs = null;
             BinaryWriter bw;
             BinaryReader br;
             DailyIndex dI = new DailyIndex(), nI = new DailyIndex();
@@ -650,6 +656,8 @@ namespace WLKReaderWriter
             }
             catch (Exception e)
             {
+                if (fs != null)
+                    fs.Close();
                 Hashtable tsl = getLabelText();
                 if (WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace))
                 {
@@ -741,10 +749,11 @@ namespace WLKReaderWriter
             byte[] tmpBA = new byte[88];
             Int32 monthTRecords = 0, monthRecords = 0;
             DailyIndex dailyIndex = new DailyIndex(), nextIndex = new DailyIndex();
+            FileStream fs = null;
 
             try
             {
-                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite);
+                fs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite);
                 BinaryWriter bw = new BinaryWriter(fs);
                 BinaryReader br = new BinaryReader(fs);
 
@@ -829,6 +838,8 @@ namespace WLKReaderWriter
             }
             catch (Exception e)
             {
+                if (fs != null)
+                    fs.Close();
                 Hashtable tsl = getLabelText();
                 if (WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace))
                 {

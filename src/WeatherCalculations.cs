@@ -184,7 +184,7 @@ namespace WLKReaderWriter
             int timei = CalcTimei(curDate);
             int hourGTM = CalcTimeGMT(timei, timeZone);
             DateTime j2000 = new DateTime(2000,1,1);
-            TimeSpan span = curDate  - j2000;
+            TimeSpan span = curDate.AddHours(-1.0 * timeZone) - j2000;
             int di = span.Days;
             return (di - 0.5 + hourGTM / 1440.0);
         }

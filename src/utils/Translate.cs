@@ -44,7 +44,10 @@ namespace WLKReaderWriter.utils
                     mainLabelValues.Add(singleControl.SelectSingleNode("name").InnerText, singleControl.SelectSingleNode("value").InnerText);
                 }
             }
-            catch { }
+            catch (Exception e)
+            {
+                WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace);
+            }
             return mainLabelValues;
         }
     }

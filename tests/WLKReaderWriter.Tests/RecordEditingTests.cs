@@ -122,6 +122,16 @@ namespace WLKReaderWriter.Tests
             string missing = Path.Combine(NewFolder(), "2024-01.wlk");
             Assert.Equal(-1, ReadWriteBinaryStructures.getMonthTotalRecords(missing));
             Assert.Empty(ReadWriteBinaryStructures.getRecordsForDay(missing, 1));
+
+            // A file too short for its index is refused, and left free for the next open
+            string folder = NewFolder();
+            Directory.SetCurrentDirectory(folder);
+            string shortFile = Path.Combine(folder, "2024-02.wlk");
+            File.WriteAllBytes(shortFile, new byte[30]);
+            Answer(() => ReadWriteBinaryStructures.InsertRecord(shortFile, 0, 3, 600, 30), Click("OK"));
+            Answer(() => ReadWriteBinaryStructures.DeleteRecord(shortFile, 0, 3), Click("OK"));
+            Answer(() => ReadWriteBinaryStructures.InsertDailySummaryRecords(new DateTime(2024, 2, 3), 600, 30), Click("OK"));
+            new FileStream(shortFile, FileMode.Open, FileAccess.ReadWrite).Close();
         }
     }
 }

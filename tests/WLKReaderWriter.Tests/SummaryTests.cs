@@ -140,6 +140,9 @@ namespace WLKReaderWriter.Tests
 
             Assert.Equal(101.3, WeatherCalculations.PressureInKPa(29.92));
 
+            // 20:00 at GMT-6 is 02:00 GMT the next day
+            Assert.Equal(WeatherCalculations.CalcDj2000(new DateTime(2024, 1, 2, 2, 0, 0), 0), WeatherCalculations.CalcDj2000(new DateTime(2024, 1, 1, 20, 0, 0), -6), 9);
+
             // The sun is over the equator at the March equinox, in 2024 as in 2000
             Assert.InRange(WeatherCalculations.CalcSolarDeclination(new DateTime(2024, 3, 20, 12, 0, 0), 0), -0.01, 0.01);
 
