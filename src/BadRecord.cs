@@ -17,7 +17,7 @@ namespace WLKReaderWriter
 		private System.Windows.Forms.Button CancelImport;
 		private System.ComponentModel.Container components = null;
 
-		private BadRecord.InvalidFieldResult _result;
+		private BadRecord.InvalidFieldResult _result = BadRecord.InvalidFieldResult.cancel;
 
 		public BadRecord.InvalidFieldResult result
 		{

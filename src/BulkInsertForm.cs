@@ -37,6 +37,10 @@ namespace WLKReaderWriter
             bulkInsertStep3.parentForm = this;
             bulkInsertStep4.parentForm = this;
             statPos = new WLKReaderWriter.Objects.StationPosition();
+            statPos.Latitude = lat;
+            statPos.Longitude = lon;
+            statPos.Altitude = alt;
+            statPos.TimeZone = timeZone;
             fillLabels();
         }
 
@@ -295,6 +299,7 @@ namespace WLKReaderWriter
             }
             if (!String.IsNullOrEmpty(appSet.rainCollectorType))
             {
+                testResult = -1;
                 for (int i = 0; i < this.bulkInsertStep2.rainCollectorTypeDrop.Items.Count; i++)
                 {
                     if (this.bulkInsertStep2.rainCollectorTypeDrop.Items[i].ToString() == appSet.rainCollectorType)
@@ -303,8 +308,11 @@ namespace WLKReaderWriter
                         break;
                     }
                 }
-                this.bulkInsertStep2.rainCollectorTypeDrop.SelectedIndex = testResult;
-                fieldsFound = true;
+                if (testResult > -1)
+                {
+                    this.bulkInsertStep2.rainCollectorTypeDrop.SelectedIndex = testResult;
+                    fieldsFound = true;
+                }
             }
             testResult = fieldHeadersLower.IndexOf(appSet.rainRate.ToLower());
             if (testResult > -1)
@@ -724,8 +732,8 @@ namespace WLKReaderWriter
 
             if (System.IO.File.Exists(importFilePath))
             {
-                System.IO.StreamReader obsReader;
-                System.IO.FileStream fObs;
+                System.IO.StreamReader obsReader = null;
+                System.IO.FileStream fObs = null;
                 System.IO.BinaryWriter writeBinary;
                 System.IO.BinaryReader readBinary;
                 // Figure out how many rows we need to process >
@@ -743,6 +751,8 @@ namespace WLKReaderWriter
                 }
                 catch (Exception e)
                 {
+                    if (obsReader != null)
+                        obsReader.Close();
                     MessageBox.Show((string)labelText["GenericError"]);
                     WLKReaderWriter.WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace);
                     return -1;
@@ -860,8 +870,14 @@ namespace WLKReaderWriter
                     WLKReaderWriter.WLKLogger.ErrorLogMessage(e.Message + "\n" + e.StackTrace);
                     return -1;
                 }
+                finally
+                {
+                    obsReader.Close();
+                    if (fObs != null)
+                        fObs.Close();
+                }
                 importEnd = DateTime.Now;
-                MessageBox.Show((string)labelText["StartTime"] + ": " + importStart.ToString("hh:mm:ss") + "\n " + (string)labelText["EndTime"] + ": " + importEnd.ToString("hh:mm:ss") + "\n" + recordCount + " " + (string)labelText["Imported"]);
+                MessageBox.Show((string)labelText["StartTime"] + ": " + importStart.ToString("hh:mm:ss") + "\n " + (string)labelText["EndTime"] + ": " + importEnd.ToString("hh:mm:ss") + "\n" + importCount + " " + (string)labelText["Imported"]);
                 this.bulkInsertStep4.ImportProgressBar.Visible = false;
             }
             return importCount;
@@ -1425,6 +1441,10 @@ namespace WLKReaderWriter
                     else
                         wr.hiRainRate = -32768;
                 }
+            }
+            else
+            {
+                wr.hiRainRate = -32768;
             }
 
             // Barometer

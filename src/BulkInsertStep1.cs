@@ -443,10 +443,11 @@ namespace WLKReaderWriter
                 ImportFile.Text = fd.FileName;
                 if (File.Exists(fd.FileName))
                 {
+                    StreamReader reader = null;
                     try
                     {
                         Cursor = Cursors.WaitCursor;
-                        StreamReader reader = new StreamReader(fd.FileName);
+                        reader = new StreamReader(fd.FileName);
                         StringBuilder sb = new StringBuilder(reader.ReadLine());
                         while (reader.Peek() != -1)
                         {
@@ -474,6 +475,8 @@ namespace WLKReaderWriter
                     finally
                     {
                         Cursor = Cursors.Default;
+                        if (reader != null)
+                            reader.Close();
                     }
                 }
                 else

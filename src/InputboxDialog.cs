@@ -145,7 +145,7 @@ namespace WLKReaderWriter
 			set
 			{
 				captionTitle = value;
-				System.Windows.Forms.Form.ActiveForm.Text = captionTitle;
+				this.Text = captionTitle;
 			}
 		}
 		public string CaptionText
@@ -231,13 +231,13 @@ namespace WLKReaderWriter
 			}
 			if ( trueOrFalse ) 
 			{
-				System.Windows.Forms.Form.ActiveForm.Close();
+				this.Close();
 			}
 		}
 		private void Cancel_Click(object sender, System.EventArgs e)
 		{
 			returnValue = "Cancel";
-			System.Windows.Forms.Form.ActiveForm.Close();
+			this.Close();
 		}
 	}
 }

@@ -122,6 +122,7 @@ namespace WLKReaderWriter
             string name = Path.GetFileNameWithoutExtension(wlkFile);
             if (name.Length != 7 || !Int32.TryParse(name.Substring(0, 4), out fileYear) || !Int32.TryParse(name.Substring(5, 2), out fileMonth) || fileMonth < 1 || fileMonth > 12)
             {
+                // Year and month not known: the day list runs to 31, and a record's date falls in January of year 1
                 fileYear = 0;
                 fileMonth = 0;
             }
@@ -218,7 +219,7 @@ namespace WLKReaderWriter
             byte archiveInterval = (byte)timePicker.archiveInterval;
             if (dayRecords.Count == 0)
             {
-                ReadWriteBinaryStructures.InsertDailySummaryRecords(new DateTime(fileYear, fileMonth, day), packTime, archiveInterval);
+                ReadWriteBinaryStructures.InsertDailySummaryRecords(new DateTime(Math.Max(fileYear, 1), Math.Max(fileMonth, 1), day), packTime, archiveInterval);
             }
             else
             {
@@ -274,7 +275,7 @@ namespace WLKReaderWriter
             wr = (WeatherRecord)record;
 
             // A 24:00 record belongs to the day before its date, as in the Bulk Insert
-            DateTime recDate = new DateTime(fileYear, fileMonth, dayDrop.SelectedIndex + 1).AddDays(wr.packedTime == 1440 ? 1 : 0);
+            DateTime recDate = new DateTime(Math.Max(fileYear, 1), Math.Max(fileMonth, 1), dayDrop.SelectedIndex + 1).AddDays(wr.packedTime == 1440 ? 1 : 0);
             using (FileStream fs = new FileStream(wlkFile, FileMode.Open, FileAccess.ReadWrite))
             {
                 BinaryWriter bw = new BinaryWriter(fs);

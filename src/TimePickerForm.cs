@@ -335,7 +335,7 @@ namespace WLKReaderWriter
 
         /// <summary>
         /// If the 24Hour radio button is selected, the AM/PM box needs to be disabled.
-        /// If the 12Hour selection is used, an hour above 12 is cleared.
+        /// If the 12Hour selection is used, an hour outside 1 to 12 is cleared.
         /// </summary>
         private void clock24Hour_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -347,7 +347,7 @@ namespace WLKReaderWriter
             {
                 AMPMBox.Enabled = true;
                 int hour;
-                if (Int32.TryParse(hourBox.Text.Trim(), out hour) && hour > 12)
+                if (Int32.TryParse(hourBox.Text.Trim(), out hour) && (hour < 1 || hour > 12))
                 {
                     hourBox.Text = "";
                     arcInterval.Enabled = false;
@@ -392,7 +392,7 @@ namespace WLKReaderWriter
         private void okButton_Click(object sender, System.EventArgs e)
         {
             bool readyToClose = false;
-            if (hourBox.Text != "" && minuteBox.Text != "" && arcInterval.SelectedIndex >= 0)
+            if (hourBox.Text.Trim() != "" && minuteBox.Text.Trim() != "" && arcInterval.SelectedIndex >= 0)
             {
                 if (clock24Hour.Checked == true)
                 {
@@ -477,7 +477,7 @@ namespace WLKReaderWriter
             }
             else
             {
-                if (hourBox.Text != "" && minuteBox.Text != "")  //Sanity check to make sure method is called appropriately
+                if (hourBox.Text.Trim() != "" && minuteBox.Text.Trim() != "")  //Sanity check to make sure method is called appropriately
                 {
                     arcInterval.Enabled = true;
                     FillArcIntervals();
@@ -559,7 +559,7 @@ namespace WLKReaderWriter
                 }
                 else //12-Hour Clock mode
                 {
-                    if (p < 0 || p > 12)
+                    if (p < 1 || p > 12)
                     {
                         ok = false;
                     }
@@ -584,7 +584,7 @@ namespace WLKReaderWriter
             }
             else
             {
-                if (hourBox.Text != "" && minuteBox.Text != "")  //Sanity check to make sure method is called appropriately
+                if (hourBox.Text.Trim() != "" && minuteBox.Text.Trim() != "")  //Sanity check to make sure method is called appropriately
                 {
                     arcInterval.Enabled = true;
                     FillArcIntervals();

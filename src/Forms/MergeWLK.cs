@@ -106,7 +106,7 @@ namespace WLKReaderWriter.Forms
             for (int day = 1; day <= monthDays; day++)
             {
                 List<WeatherRecord> mainWLKList = ReadWriteBinaryStructures.getRecordsForDay(mainWLK, day);
-                List<WeatherRecord> insertWLKList = ReadWriteBinaryStructures.getRecordsForDay(mergeWLKText.Text, day);
+                List<WeatherRecord> insertWLKList = ReadWriteBinaryStructures.getRecordsForDay(insertWLK, day);
                 added += mergeMissingTimes(mainWLKList, insertWLKList, day);
             }
             MessageBox.Show("Merged " + added + " records into " + Path.GetFileName(mainWLK) + ".");
@@ -135,7 +135,7 @@ namespace WLKReaderWriter.Forms
                         {
                             if (missingCount > 0 && fs == null)
                             {
-                                fs = new FileStream(mainWLKText.Text, FileMode.Open, FileAccess.ReadWrite);
+                                fs = new FileStream(mainWLKText.Text.Trim(), FileMode.Open, FileAccess.ReadWrite);
                                 br = new BinaryReader(fs);
                                 bw = new BinaryWriter(fs);
                             }
@@ -164,7 +164,7 @@ namespace WLKReaderWriter.Forms
                             {
                                 fs.Close();
                             }
-                            return 0;
+                            return added;
                         }
 
                     }
@@ -178,7 +178,7 @@ namespace WLKReaderWriter.Forms
                             {
                                 if (fs == null)
                                 {
-                                    fs = new FileStream(mainWLKText.Text, FileMode.Open, FileAccess.ReadWrite);
+                                    fs = new FileStream(mainWLKText.Text.Trim(), FileMode.Open, FileAccess.ReadWrite);
                                     br = new BinaryReader(fs);
                                     bw = new BinaryWriter(fs); 
                                 }
@@ -207,7 +207,7 @@ namespace WLKReaderWriter.Forms
                                 {
                                     fs.Close();
                                 }
-                                return 0;
+                                return added;
                             }
                         }
 
@@ -222,7 +222,7 @@ namespace WLKReaderWriter.Forms
                 {
                     if (fs == null)
                     {
-                        fs = new FileStream(mainWLKText.Text, FileMode.Open, FileAccess.ReadWrite);
+                        fs = new FileStream(mainWLKText.Text.Trim(), FileMode.Open, FileAccess.ReadWrite);
                         br = new BinaryReader(fs);
                         bw = new BinaryWriter(fs);
                     }
@@ -251,7 +251,7 @@ namespace WLKReaderWriter.Forms
                     {
                         fs.Close();
                     }
-                    return 0;
+                    return added;
                 }
             }
             if(bw != null)

@@ -14,9 +14,9 @@ namespace WLKReaderWriter.Tests
     {
         private const string Header = "Date;Time;Interval;Temp;Hum;Wind;Rain;Bar";
 
-        private static BulkInsertForm StepThrough(string importFile, string wlkFolder, bool metric)
+        private static BulkInsertForm StepThrough(string importFile, string wlkFolder, bool metric, BulkInsertForm form = null)
         {
-            BulkInsertForm form = new BulkInsertForm();
+            form = form ?? new BulkInsertForm();
             form.Show();
             BulkInsertStep1 step1 = Field<BulkInsertStep1>(form, "bulkInsertStep1");
             step1.ImportFile.Text = importFile;
@@ -56,12 +56,15 @@ namespace WLKReaderWriter.Tests
             string importFile = ImportFile(
                 "03/30/2024;10:00a;30;20;55;10;0.2;1013",
                 "03/30/2024;1:30p;30;---;60;36;0;1012",
+                "",
                 "03/31/2024;09:00;30;25;70;0;0.4;1011",
                 "04/01/2024;12:00;60;-5;80;18;0;1000");
             BulkInsertForm form = StepThrough(importFile, wlkFolder, true);
             ChooseColumns(form);
+            string shown = null;
 
-            Answer(form.StartImport, Click("No"), Click("OK"), Click("OK"));
+            Answer(form.StartImport, Click("No"), Click("OK"), box => { shown = Field<string>(box, "msgbox_text"); Click("OK")(box); });
+            Assert.EndsWith("\n4 records imported", shown);  // the blank line is not counted
 
             string march = Path.Combine(wlkFolder, "2024-03.wlk");
             string april = Path.Combine(wlkFolder, "2024-04.wlk");
@@ -75,6 +78,7 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(62, first.windSpeed);             // 10 km/h in tenths of mph
             Assert.Equal(0x2000 + 1, first.rain);          // 0.2 mm collector, 0.2 mm
             Assert.Equal(29914, first.barometer);          // 1013 mb in thousandths of inches
+            Assert.Equal(-32768, first.hiRainRate);        // no rain rate column
             WeatherRecord blank = ReadWriteBinaryStructures.getRecordsForDay(march, 30)[1];
             Assert.Equal(-32768, blank.outsideTemp);
             Assert.Equal(224, blank.windSpeed);
@@ -95,6 +99,24 @@ namespace WLKReaderWriter.Tests
             Answer(form.StartImport, Click("No"), Click("OK"), Click("OK"));
             Assert.Equal(new[] { "2024-05.wlk" }, Directory.GetFiles(secondFolder).Select(Path.GetFileName).ToArray());
             Assert.Equal(new[] { 720 }, Times(Path.Combine(secondFolder, "2024-05.wlk"), 2));
+
+            // A cancelled import lets go of the file it read
+            step1.ImportFile.Text = ImportFile("05/02/2024;12:00;30;hot;55;10;0;1013");
+            Answer(form.StartImport, Click("No"), Click("Cancel Import"), Click("OK"));
+            File.WriteAllText(step1.ImportFile.Text, "");
+            form.Close();
+        }
+
+        [Fact]
+        public void TheStationPositionGivenToTheFormReachesTheSummaries()
+        {
+            string wlkFolder = NewFolder();
+            BulkInsertForm form = StepThrough(ImportFile("07/04/2024;12:00;60;27;40;8;0;1013"), wlkFolder, true, new BulkInsertForm(40, -105, 5000, -7));
+            ChooseColumns(form);
+            Field<BulkInsertStep3>(form, "bulkInsertStep3").AvgSolarDrop.SelectedIndex = 7;
+
+            Answer(form.StartImport, Click("No"), Click("OK"), Click("OK"));
+            Assert.NotEqual(-32768, Summary2(Path.Combine(wlkFolder, "2024-07.wlk"), 4).hiTHSW);
             form.Close();
         }
 
@@ -141,6 +163,10 @@ namespace WLKReaderWriter.Tests
             Answer(() => result = form.WRCreateMatch("05/02/2024;25:61;30;20;55;10;0;30.1", 3, new[] { ';' }, ref wr, ref day), Click("Cancel Import"));
             Assert.Equal(BadRecord.InvalidFieldResult.cancel, result);
 
+            // Closed by its window's close button, the dialog cancels too
+            Answer(() => result = form.WRCreateMatch(badTemp, 3, new[] { ';' }, ref wr, ref day), dialog => dialog.Close());
+            Assert.Equal(BadRecord.InvalidFieldResult.cancel, result);
+
             Answer(() => result = form.WRCreateMatch("05/02/2024;12:00a;7;20;55;10;0;30.1", 4, new[] { ';' }, ref wr, ref day), Click("Skip Record"));
             Assert.Equal(BadRecord.InvalidFieldResult.skip, result);
 
@@ -173,6 +199,12 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(2, nextStep2.rainCollectorTypeDrop.SelectedIndex);
             Assert.True(Field<Label>(next, "DefaultValuesLabel").Visible);
             next.Close();
+
+            // A saved collector the list lacks leaves the units' own collector selected
+            File.AppendAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WLKReaderWriter", "BulkInsertFields.txt"), "rainCollectorType=0.5 mm\n");
+            BulkInsertForm unknown = StepThrough(importFile, NewFolder(), false);
+            Assert.Equal(0, Field<BulkInsertStep2>(unknown, "bulkInsertStep2").rainCollectorTypeDrop.SelectedIndex);
+            unknown.Close();
         }
 
         [Fact]

@@ -53,6 +53,18 @@ namespace WLKReaderWriter.Tests
 
             Answer(() => Call(picker, "okButton_Click", picker, EventArgs.Empty), Click("OK"));
             Assert.False(picker.okPressed);
+
+            // A 12-hour clock has no hour 0
+            hourBox.Text = "0";
+            Answer(() => Call(picker, "hourBox_Leave", picker, EventArgs.Empty), Click("OK"));
+            Assert.Equal("", hourBox.Text);
+
+            // An hour of spaces is an empty field
+            picker = PickTime("10", "00", 0);
+            Field<TextBox>(picker, "hourBox").Text = "  ";
+            Call(picker, "hourBox_Leave", picker, EventArgs.Empty);
+            Answer(() => Call(picker, "okButton_Click", picker, EventArgs.Empty), Click("OK"));
+            Assert.False(picker.okPressed);
         }
 
         [Fact]
@@ -79,6 +91,8 @@ namespace WLKReaderWriter.Tests
         public void TheValueDialogRefusesAMalformedNumber()
         {
             InputboxDialog dialog = new InputboxDialog("New value", "Edit Value");
+            dialog.CaptionTitle = "Edit Temperature";
+            Assert.Equal("Edit Temperature", dialog.Text);
             TextBox inputBox = Field<TextBox>(dialog, "InputBox");
             foreach (string malformed in new[] { "1-2", "1..2", "----", "12a" })
             {
@@ -87,6 +101,13 @@ namespace WLKReaderWriter.Tests
                 Assert.Equal("", inputBox.Text);
                 Assert.Null(dialog.ReturnValue);
             }
+
+            // A number closes the dialog itself and is returned, as Cancel closes it with "Cancel"
+            inputBox.Text = "72.5";
+            Call(dialog, "OK_Click", dialog, EventArgs.Empty);
+            Assert.Equal("72.5", dialog.ReturnValue);
+            Call(dialog, "Cancel_Click", dialog, EventArgs.Empty);
+            Assert.Equal("Cancel", dialog.ReturnValue);
         }
 
         [Fact]

@@ -46,6 +46,13 @@ namespace WLKReaderWriter.Tests
             Assert.Equal(new[] { 480, 510 }, Times(main, 7));
             Assert.Equal(500, ReadWriteBinaryStructures.getRecordsForDay(main, 7)[0].outsideTemp);
             Assert.Equal(5 + 2 + 1 + 2 + 2 + 2, ReadWriteBinaryStructures.getMonthTotalRecords(main));
+
+            // Paths typed with spaces around them
+            Write(other, new DateTime(2024, 5, 8), Record(480, 30, 640));
+            Field<TextBox>(merge, "mainWLKText").Text = " " + main + " ";
+            Field<TextBox>(merge, "mergeWLKText").Text = " " + other + " ";
+            Answer(Field<Button>(merge, "mergeButton").PerformClick, Click("OK"));
+            Assert.Equal(new[] { 480 }, Times(main, 8));
             merge.Close();
         }
 

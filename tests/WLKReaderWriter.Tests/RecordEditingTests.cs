@@ -78,6 +78,34 @@ namespace WLKReaderWriter.Tests
         }
 
         [Fact]
+        public void AFileNotNamedByYearAndMonthIsEditedAndRefusesANewDay()
+        {
+            string file = NewWlk(NewFolder(), "station.wlk");
+            Write(file, new DateTime(2024, 5, 5), Record(600, 30, 700));
+            MainForm main = new MainForm();
+            main.Show();
+            Call(main, "OpenFile", file);
+
+            // A new day is made only in a file named by its year and month
+            Answer(() => Call(main, "insertRecordButton_Click", main, EventArgs.Empty), picker =>
+            {
+                Field<TextBox>(picker, "hourBox").Text = "10";
+                Field<TextBox>(picker, "minuteBox").Text = "00";
+                Field<ComboBox>(picker, "AMPMBox").SelectedIndex = 0;
+                Call(picker, "hourBox_Leave", picker, EventArgs.Empty);
+                Call(picker, "okButton_Click", picker, EventArgs.Empty);
+            }, Click("OK"));
+            Assert.Empty(Times(file, 1));
+
+            Field<ComboBox>(main, "dayDrop").SelectedIndex = 4;
+            DataGridView grid = Field<DataGridView>(main, "recordsGrid");
+            Answer(() => Call(main, "recordsGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["colOutsideTemp"].Index, 0)),
+                form => { ((InputboxDialog)form).ReturnValue = "75"; form.Close(); });
+            Assert.Equal(750, ReadWriteBinaryStructures.getRecordsForDay(file, 5)[0].outsideTemp);
+            main.Close();
+        }
+
+        [Fact]
         public void DeletingADaysOnlyRecordRemovesTheDayAndKeepsTheDaysAfter()
         {
             string file = NewWlk(NewFolder(), "2024-06.wlk");
